@@ -1,0 +1,14 @@
+namespace Rensalio.Sports
+{
+    /// <summary>
+    /// Kinds of arithmetic operation, with None for no operation.
+    /// </summary>
+    internal enum ArithmeticOperator
+    {
+        None,
+        Addition,
+        Subtraction,
+        Multiplication,
+        Division
+    }
+}
