@@ -1,1 +1,2 @@
 using System.Runtime.CompilerServices;
+[assembly: InternalsVisibleTo("Rensalio.Sports.Tools.ZenlelixDigitalAPIImporter.Tests")]

@@ -56,7 +56,7 @@ namespace Rensalio.Sports.Zenlelix
     public class MatchInfoWrapper
     {
         [JsonProperty("action")]
-        public WrapperAction? Action { get; set; }
+        public Action? Action { get; set; }
 
         [JsonProperty("data")]
         public MatchInfo Data { get; set; }
@@ -65,7 +65,7 @@ namespace Rensalio.Sports.Zenlelix
     public class MatchStateWrapper
     {
         [JsonProperty("action")]
-        public WrapperAction? Action { get; set; }
+        public Action? Action { get; set; }
 
         [JsonProperty("data")]
         public MatchState Data { get; set; }

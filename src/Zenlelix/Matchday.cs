@@ -34,7 +34,7 @@ namespace Rensalio.Sports.Zenlelix
         [JsonProperty("seasonYear")]
         public string SeasonYear { get; set; }
         /// <summary>
-        /// Kept as a string as received. Sequence does not read this property.
+        /// Kept as a string as received. Sequence parses it.
         /// </summary>
         [JsonProperty("sequenceNumber")]
         public string SequenceNumber { get; set; }
@@ -51,11 +51,11 @@ namespace Rensalio.Sports.Zenlelix
         [JsonIgnore]
         public int Sequence
         {
-            // Parses Id, not SequenceNumber. An Id of "12" gives 12, while a null or non-numeric
-            // Id gives -1. Callers sorting on this should expect -1 entries.
+            // Parses SequenceNumber. A SequenceNumber of "12" gives 12, while a null or non-numeric
+            // SequenceNumber gives -1. Callers sorting on this should expect -1 entries.
             get
             {
-                if (int.TryParse(Id, out int sequenceNumber))
+                if (int.TryParse(SequenceNumber, out int sequenceNumber))
                     return sequenceNumber;
                 else
                     return -1;

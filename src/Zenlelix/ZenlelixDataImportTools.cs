@@ -318,6 +318,34 @@ namespace Rensalio.Sports.Zenlelix
         [EnumMember(Value = "WET")]
         WET,
     }
+    public enum WeatherCondition
+    {
+        [EnumMember(Value = "CLEAR")]
+        CLEAR,
+        [EnumMember(Value = "CLOUDY")]
+        CLOUDY,
+        [EnumMember(Value = "FOG")]
+        FOG,
+        [EnumMember(Value = "RAIN")]
+        RAIN,
+        [EnumMember(Value = "SNOW")]
+        SNOW,
+        [EnumMember(Value = "SUNNY")]
+        SUNNY,
+        [EnumMember(Value = "WINDY")]
+        WINDY
+    }
+    public enum WinnerReason
+    {
+        [EnumMember(Value = "REGULAR_TIME")]
+        REGULAR_TIME,
+        [EnumMember(Value = "EXTRA_TIME")]
+        EXTRA_TIME,
+        [EnumMember(Value = "PENALTIES")]
+        PENALTIES,
+        [EnumMember(Value = "AWAY_GOALS")]
+        AWAY_GOALS
+    }
     public enum RoundStadiumNameType
     {
         [EnumMember(Value = "MEDIA_NAME")]

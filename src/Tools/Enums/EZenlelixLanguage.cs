@@ -12,7 +12,7 @@ namespace Rensalio.Sports.Tools.Enums
         EN = 0,
         [Description("French")]
         FR = 1, 
-        [Description("Dutch")]
+        [Description("German")]
         DE = 2, 
         [Description("Spanish")]
         ES = 3, 
