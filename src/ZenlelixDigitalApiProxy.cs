@@ -220,7 +220,7 @@ namespace Rensalio.Sports
                 .AppendItem(CompetitionIdsHeader, competitionIds)
                 .AppendItem(PhaseHeader, phase)
                 .AppendItem(RegionsHeader, regions)
-                .AppendItem(CountryCodeHeader, countryCodes)
+                .AppendItem(CountryCodesHeader, countryCodes)
                 .AppendItem(AgesHeader, ages)
                 .AppendItem(SexesHeader, sexes)
                 .AppendItem(CompetitionTypesHeader, competitionTypes)

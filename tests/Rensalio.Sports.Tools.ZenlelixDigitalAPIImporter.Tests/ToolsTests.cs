@@ -11,7 +11,7 @@ using Rensalio.Sports.Tools.Types.Utilities;
 using Rensalio.Sports.Zenlelix;
 using Xunit;
 
-namespace Rensalio.Sports.Tests;
+namespace Rensalio.Tests;
 
 public class ToolsTests
 {

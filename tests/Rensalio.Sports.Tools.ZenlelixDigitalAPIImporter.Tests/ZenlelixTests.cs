@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Rensalio.Sports;
 using Rensalio.Sports.Zenlelix;
 using Xunit;
 
-namespace Rensalio.Sports.Tests;
+namespace Rensalio.Tests;
 
 public class ZenlelixTests
 {
