@@ -93,9 +93,9 @@ namespace Rensalio.Sports.Extensions
             }            
             competition.Season = zenlelixCompetition.Season.SeasonYear;
             competition.StartDate = zenlelixCompetition.Season.StartDate;
-            DateTime.SpecifyKind(competition.StartDate, DateTimeKind.Utc);
+            competition.StartDate = DateTime.SpecifyKind(competition.StartDate, DateTimeKind.Utc);
             competition.EndDate = zenlelixCompetition.Season.EndDate;
-            DateTime.SpecifyKind(competition.EndDate, DateTimeKind.Utc);
+            competition.EndDate = DateTime.SpecifyKind(competition.EndDate, DateTimeKind.Utc);
             competition.Source = zenlelixCompetition;
 
             // The stage list is copied before Clear so that stages whose ExternalId matches a
@@ -245,7 +245,7 @@ namespace Rensalio.Sports.Extensions
             player.Position = Translations.GetDetailedFieldPosition(zenlelixPlayer.Player.FieldPosition, zenlelixPlayer.Player.DetailedFieldPosition.Value);
         }
       player.AtRisk = zenlelixPlayer.IsBooked;
-      ((GamePlayer)player).IsCaptain = zenlelixPlayer.Type == LineupPlayerType.STARTING_CAPTAIN || zenlelixPlayer.Type == LineupPlayerType.GOALKEEPER_CAPTAIN;
+      ((GamePlayer)player).IsCaptain = zenlelixPlayer.Type == LineupPlayerType.CAPTAIN || zenlelixPlayer.Type == LineupPlayerType.GOALKEEPER_CAPTAIN;
 
       SetTacticalPosition(zenlelixPlayer, player);
       ((GamePersonBase<IPlayer>)player).Source = zenlelixPlayer;
@@ -302,13 +302,12 @@ namespace Rensalio.Sports.Extensions
                 person.FirstName = GetName(zenlelixStaffPerson.Person.Translations.FirstName, parameters);
                 person.LastName = GetName(zenlelixStaffPerson.Person.Translations.LastName, parameters);
                 person.FullName = GetName(zenlelixStaffPerson.Person.Translations.Name, parameters);
+                person.ShortName = GetName(zenlelixStaffPerson.Person.Translations.ShortName, parameters);
                 person.NickName = GetName(zenlelixStaffPerson.Person.Translations.Name, parameters);
-                // ShortName is assigned only further down, so this fallback reads the value
-                // ShortName had before this update.
+                // An empty name falls back to ShortName, so NickName is set after ShortName.
                 if (string.IsNullOrWhiteSpace(person.NickName))
                     person.NickName = person.ShortName;
                 person.OfficialName = person.FullName;
-                person.ShortName = GetName(zenlelixStaffPerson.Person.Translations.ShortName, parameters);
                 person.RefName = ModelsTools.GetRefName(person.FullName);
             }
             person.BirthDate = zenlelixStaffPerson.BirthDate.ToLocalTime();
@@ -420,7 +419,7 @@ namespace Rensalio.Sports.Extensions
             catch (Exception e)
             {
                 Trace.WriteLine(e);
-                return "Error on stats entries for player " + zenlelixStats.TeamId  + ".";
+                return "Error on stats entries for team " + zenlelixStats.TeamId  + ".";
             }
         }
 
@@ -437,8 +436,8 @@ namespace Rensalio.Sports.Extensions
         case EventType.GOAL:
           switch (zenlelixEvent.SubType)
           {
-            // Both AUTO and OWN goal subtypes map to an own goal.
-            case EventSubType.AUTO:
+            // Both OWN_GOAL and OWN goal subtypes map to an own goal.
+            case EventSubType.OWN_GOAL:
             case EventSubType.OWN:
               baseEvent = FootballEvents.OwnGoal;
               break;
@@ -600,11 +599,11 @@ namespace Rensalio.Sports.Extensions
                         if (zenlelixStatsDictionary.TryGetValue(eventLowerCase, out var countStr))
                         {
                             // A comma decimal is turned into a point first, so "55,3" parses as
-                            // 55.3. An unparsable value leaves the whole method, and stats later
-                            // in the table are not set.
+                            // 55.3. An unparsable value is skipped, and the stats after it are
+                            // still set.
                             if (!double.TryParse(countStr.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out double possessionValue))
                             {
-                                return;
+                                continue;
                             }
 
                             try

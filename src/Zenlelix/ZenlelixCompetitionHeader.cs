@@ -22,10 +22,10 @@ namespace Rensalio.Sports.Zenlelix
 			{
 				if (Competition.Region == CompetitionRegion.DOMESTIC)
 				{
-					// Domestic competitions show the metadata name followed by the translated name
-					// in parentheses, e.g. "Name (Translated)"; the parentheses are added even
+					// Domestic competitions show the metadata name followed by the translated country
+					// name in parentheses, e.g. "Name (Country)"; the parentheses are added even
 					// when the translation is empty.
-					return Competition.MetaData.Name + $" ({GetName(Competition.Translations.Name)})";
+					return Competition.MetaData.Name + $" ({GetName(Competition.Translations.CountryName)})";
 				}
 
 				return GetName(Competition.Translations.Name);

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using Newtonsoft.Json.Linq;
 using Rensalio.Sports;
 
 namespace Rensalio.Tests;
@@ -13,4 +15,9 @@ public static class StandIn
     public const string Key = "test-key";
 
     public static void InitializeProxy() => ZenlelixDigitalApiProxy.Initialize(new Uri(Url), Key);
+
+    private static readonly JObject Data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")));
+
+    /// <summary>A fresh copy of a record of the stand-in's data.json, as the proxy would read it.</summary>
+    public static T Record<T>(string set, int index) => Data[set][index].ToObject<T>();
 }

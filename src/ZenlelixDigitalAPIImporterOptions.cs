@@ -1,0 +1,17 @@
+using Rensalio.Sports.Tools.Enums;
+
+namespace Rensalio.Sports
+{
+    /// <summary>
+    /// The importer's settings.
+    /// </summary>
+    public class ZenlelixDigitalAPIImporterOptions
+    {
+        public bool ImportScore { get; set; }
+        public bool ImportCards { get; set; }
+        public bool UseNationalShirtNameAsNickName { get; set; }
+        public bool UpperCaseNames { get; set; }
+        public bool FullUpdateExistingEntities { get; set; }
+        public EZenlelixLanguage Language { get; set; }
+    }
+}
