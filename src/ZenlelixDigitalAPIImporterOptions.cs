@@ -13,5 +13,13 @@ namespace Rensalio.Sports
         public bool UpperCaseNames { get; set; }
         public bool FullUpdateExistingEntities { get; set; }
         public EZenlelixLanguage Language { get; set; }
+        public FeedType FeedType { get; set; }
+        public string PushHost { get; set; }
+        public string TestPushHost { get; set; }
+
+        /// <summary>
+        /// The push host that FeedType picks.
+        /// </summary>
+        public string PushHostUrl => FeedType == FeedType.Production ? PushHost : TestPushHost;
     }
 }
