@@ -14,6 +14,10 @@ namespace Rensalio.Sports
         public bool FullUpdateExistingEntities { get; set; }
         public EZenlelixLanguage Language { get; set; }
         public FeedType FeedType { get; set; }
+        public string Url { get; set; }
+        public string Password { get; set; }
+        public string TestUrl { get; set; }
+        public string TestPassword { get; set; }
         public string PushHost { get; set; }
         public string TestPushHost { get; set; }
 
