@@ -79,7 +79,7 @@ namespace Rensalio.Sports.Models.Football
             PlayerAttribute = playerAttribute;
         }
 
-        public IGameEvent CreateGameEvent(IGame game, int gamePart, TimeSpan time, IGameTeam team, IGamePlayer player, IGameTeam team2, IGamePlayer player1b, IGamePlayer player2)
+        public IGameEvent CreateGameEvent(IGame game, int gamePart, TimeSpan time, IGameTeam team, IGamePlayer player, IGameTeam otherTeam, IGamePlayer otherPlayer, IGamePlayer player2)
         {
             var gameEvent = new GameEvent(this) { Game = game, GamePart = gamePart, Time = time, Team = team, Player = player };
             if (PlayerAttribute != null)

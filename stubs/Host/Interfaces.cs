@@ -93,7 +93,7 @@ namespace Rensalio.Sports.Interfaces
     /// <summary>A kind of event, such as a goal, that makes the game's events.</summary>
     public interface IEvent
     {
-        IGameEvent CreateGameEvent(IGame game, int gamePart, TimeSpan time, IGameTeam team, IGamePlayer player, IGameTeam team2, IGamePlayer player1b, IGamePlayer player2);
+        IGameEvent CreateGameEvent(IGame game, int gamePart, TimeSpan time, IGameTeam team, IGamePlayer player, IGameTeam otherTeam, IGamePlayer otherPlayer, IGamePlayer player2);
     }
 
     /// <summary>The value of an attribute on one game event.</summary>
