@@ -85,8 +85,9 @@ namespace Rensalio.Sports
             _hubConnection = new HubConnectionBuilder()
                 .WithUrl(Url, args => {
                     // The API key header is sent on every connect and reconnect, because the
-                    // header delegate is applied to each request.
-                    args.Headers.Add("x-api-key", "x-api-key-test");
+                    // header delegate is applied to each request. FeedType picks the key as it
+                    // picks the host.
+                    args.Headers.Add("x-api-key", options.FeedType == FeedType.Production ? options.Password : options.TestPassword);
                 }).WithAutomaticReconnect(
                     new ExponentialRetryPolicy(500, 10000))
                 .Build();
@@ -171,9 +172,9 @@ namespace Rensalio.Sports
 
         public async Task<bool> Stop()
         {
-            // Returns false without touching the handlers when not Connected, so Stop during
-            // Reconnecting leaves the lifecycle handlers attached.
-            if (_hubConnection.State != HubConnectionState.Connected)
+            // Returns false without touching the handlers only when already Disconnected; Stop
+            // during Connecting or Reconnecting stops the connection and its retries.
+            if (_hubConnection.State == HubConnectionState.Disconnected)
                 return false;
             try
             {
@@ -323,8 +324,8 @@ namespace Rensalio.Sports
         }
 
         /// <summary>
-        /// Only detaches handlers and the hub subscriptions; the hub connection is neither stopped
-        /// nor disposed here, so it should be stopped first.
+        /// Detaches handlers and the hub subscriptions, then disposes the hub connection, which
+        /// stops it and its reconnect loop.
         /// </summary>
         public void Dispose()
         {
@@ -334,17 +335,16 @@ namespace Rensalio.Sports
             _hubConnection.Reconnecting -= HubConnection_Reconnecting;
             _disposables.ForEach(i => i.Dispose());
             _disposables.Clear();
+            _hubConnection.DisposeAsync().AsTask().Wait();
         }
 
         public event EventHandler<PushMessageEventArgs>? MessageReceived;
 
         private void OnMessageReceived(PushMessageEventArgs e)
         {
-            // Raised with the delegate's BeginInvoke so subscribers run off the receive thread;
-            // this works only while a single handler is attached, since BeginInvoke on a multicast
-            // delegate throws. It also needs delegate async invocation, which .NET Framework
-            // supports.
-            MessageReceived?.BeginInvoke(this, e, MessageReceived.EndInvoke, null);
+            // Raised on a pool thread so subscribers run off the receive thread; every attached
+            // handler is called.
+            Task.Run(() => MessageReceived?.Invoke(this, e));
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Rensalio.Sports;
@@ -70,6 +72,28 @@ public class PushTests
     }
 
     [Fact]
+    public async Task StartSendsTheKeyOfItsFeedType()
+    {
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/";
+        port.Stop();
+        var listener = new HttpListener();
+        listener.Prefixes.Add(url);
+        listener.Start();
+        var options = new ZenlelixDigitalAPIImporterOptions { FeedType = FeedType.Production, PushHost = url + "push", Password = "production-key", TestPassword = "test-key" };
+
+        var start = new SignalRNotifier(options, null).Start();
+        var context = await listener.GetContextAsync();
+
+        Assert.Equal("production-key", context.Request.Headers["x-api-key"]);
+        context.Response.StatusCode = 500;
+        context.Response.Close();
+        Assert.False(await start);
+        listener.Stop();
+    }
+
+    [Fact]
     public async Task MatchStatePushRaisesPushMessageReceived()
     {
         var notifier = await Started();
@@ -105,7 +129,9 @@ public class PushTests
     {
         var notifier = await Started();
         var received = new TaskCompletionSource<PushMessageEventArgs>();
+        var second = new TaskCompletionSource<PushMessageEventArgs>();
         notifier.MessageReceived += (_, e) => received.TrySetResult(e);
+        notifier.MessageReceived += (_, e) => second.TrySetResult(e);
         var feeds = new (string Name, string Data, System.Type Type)[]
         {
             ("MATCH_PLAYER_STATISTICS", "{\"playerStatistics\":[{\"playerId\":\"1002\",\"statistics\":[{\"name\":\"goals\",\"value\":\"1\"}]}]}", typeof(MatchPlayerStatisticsFeedMessage)),
@@ -126,6 +152,7 @@ public class PushTests
         received = new TaskCompletionSource<PushMessageEventArgs>();
         await Broadcast("{\"type\":\"B2B_LIVE_FEED\",\"data\":{\"info\":{\"feedName\":\"MATCH_TEAM_STATISTICS\"},\"data\":{\"teamStatistics\":[{\"teamId\":\"104\"}]}}}");
         Assert.Equal("104", (await Within(received)).GetData<MatchTeamStatisticsFeedMessage>().Data.Data.Statistics.Single().TeamId);
+        Assert.Equal("MATCH_PLAYER_STATISTICS", (await Within(second)).MessageTypeName);
         await notifier.Stop();
     }
 
