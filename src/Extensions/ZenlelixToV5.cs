@@ -137,16 +137,16 @@ namespace Rensalio.Sports.Extensions
               ((Models.Team)team).OfficialName = GetName(zenlelixTeam.Translations.DisplayOfficialName, parameters);
               ((Models.Team)team).FullName = GetName(zenlelixTeam.Translations.DisplayOfficialName, parameters);
               ((Models.Team)team).RefName = ModelsTools.GetRefName(((Models.Team)team).FullName);
-              ((Models.Team)team).Initials = zenlelixTeam.Translations.DisplayTeamCode.GetFromTranslations(parameters);
+              ((Models.Team)team).Initials = GetName(zenlelixTeam.Translations.DisplayTeamCode, parameters);
               ((Models.Team)team).OfficialInitials = zenlelixTeam.TeamCode;
             }
             // GetName returns an empty string, not null, when the country or its translation is
-            // missing.
+            // missing; the country code stands in then.
             var countryName = GetName(countries.FirstOrDefault(x => x.IsoCode == zenlelixTeam.CountryCode)?.Translations.CountryName, parameters);
             ((Models.Team)team).Country = new Models.Country()
             {
                 CountryCode = zenlelixTeam.CountryCode,
-                Name = countryName ?? zenlelixTeam.CountryCode
+                Name = string.IsNullOrEmpty(countryName) ? zenlelixTeam.CountryCode : countryName
             };
             ((Models.Team)team).Source = zenlelixTeam;
         }
@@ -495,7 +495,7 @@ namespace Rensalio.Sports.Extensions
       {
         Rensalio.Sports.Interfaces.IGamePlayer secondaryPlayer = null;
 
-        if (zenlelixEvent.PrimaryActor != null)
+        if (zenlelixEvent.PrimaryActor?.Team != null && zenlelixEvent.SecondaryActor != null)
         {
           // The team is chosen by comparing the primary actor's team id with the home team. Any
           // other id falls to the away team.

@@ -85,7 +85,10 @@ public class ConversionTests
         var zenlelixTeam = StandIn.Record<Sports.Zenlelix.Team>("teams", 1);
 
         zenlelixTeam.ToV5(team, [], new ToV5ImportParameters { FullUpdate = true, NamesUppercase = true });
-        Assert.Equal(("EMBERFIELD ATHLETIC", ""), (team.Name, team.Country.Name));
+        Assert.Equal(("EMBERFIELD ATHLETIC", "ARL"), (team.Name, team.Country.Name));
+
+        zenlelixTeam.ToV5(team, [], new ToV5ImportParameters { FullUpdate = true, Language = EZenlelixLanguage.DE });
+        Assert.Equal(("", ""), (team.Name, team.Initials));
 
         zenlelixTeam.Translations.DisplayTeamCode["FR"] = "EMB";
         zenlelixTeam.ToV5(team, [], new ToV5ImportParameters { FullUpdate = true, Language = EZenlelixLanguage.FR });
@@ -321,6 +324,8 @@ public class ConversionTests
         Assert.Same(players[3], created.GetAttribute(FootballEventAttributes.SubstitutionOut).Player);
         game.AwayTeam = new GameTeam { ExternalId = "102" };
         Assert.Null(substitution.ToV5(game, false));
+        substitution.SecondaryActor = null;
+        Assert.Null(substitution.ToV5(NewGame().Game, false));
     }
 
     [Fact]
