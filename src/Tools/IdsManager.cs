@@ -16,12 +16,11 @@ namespace Rensalio.Sports.Tools
 		/// <returns>GUID</returns>
 		public static Guid GetGuid(string id)
 		{
-			// The check and the two writes are not atomic; two threads with the same new id can
-			// each bind a different Guid, and the last write wins.
+			// GetOrAdd keeps the first Guid bound, so two threads with the same new id both get
+			// that one.
 			if(!_sourceToGuidBindingsDictionary.TryGetValue(id, out var result))
 			{
-				result = Guid.NewGuid();
-				_sourceToGuidBindingsDictionary[id] = result;
+				result = _sourceToGuidBindingsDictionary.GetOrAdd(id, Guid.NewGuid());
 				// Write the reverse map too so GetSourceId can resolve every Guid that has been
 				// handed out.
 				_guidToSourceBindingsDictionary[result] = id;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using Rensalio.Sports.Tools;
@@ -80,6 +82,19 @@ public class ToolsTests
         Assert.NotEqual(guid, IdsManager.GetGuid("ids-test-2"));
         Assert.Equal("ids-test-1", IdsManager.GetSourceId(guid));
         Assert.Throws<KeyNotFoundException>(() => IdsManager.GetSourceId(Guid.NewGuid()));
+        var ids = Enumerable.Range(0, 20000).Select(i => $"ids-race-{i}").ToArray();
+        var bound = new Guid[2][];
+        Parallel.For(0, 2, t => bound[t] = ids.Select(IdsManager.GetGuid).ToArray());
+        Assert.Equal(bound[0], bound[1]);
+    }
+
+    [Fact]
+    public void EnumConverterShowsAndReadsNames()
+    {
+        var converter = new Sports.Tools.Converters.EnumConverter.ELanguageConverter();
+
+        Assert.Equal("DE", converter.ConvertToString(EZenlelixLanguage.DE));
+        Assert.Equal(EZenlelixLanguage.FR, converter.ConvertFromString("FR"));
     }
 
     [Fact]

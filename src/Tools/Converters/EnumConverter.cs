@@ -44,8 +44,7 @@ namespace Rensalio.Sports.Tools.Converters
 
 
         /// <summary>
-        /// Declares that strings can be converted from. A string destination is answered with the
-        /// array of all values of T.
+        /// Shows a value of T as its name, and reads a typed name back into the value.
         /// </summary>
         public class EnumTypeConverter<T> : ArrayConverter
         {
@@ -54,9 +53,14 @@ namespace Rensalio.Sports.Tools.Converters
                 return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
             }
 
+            public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+            {
+                return value is string text ? Enum.Parse(typeof(T), text, true) : base.ConvertFrom(context, culture, value);
+            }
+
             public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
             {
-                return destinationType == typeof(string) ? Enum.GetValues(typeof(T)) : base.ConvertTo(context, culture, value, destinationType);
+                return destinationType == typeof(string) ? Convert.ToString(value, culture) : base.ConvertTo(context, culture, value, destinationType);
             }
         }
 
