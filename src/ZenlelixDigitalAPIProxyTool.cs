@@ -124,7 +124,7 @@ namespace Rensalio.Sports
     {
       // The path has no query part, so no "?" is appended and nothing is trimmed afterwards.
       var uri = new StringBuilder();
-      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append($"/comp/v2/competitions/{competitionId}/seasons/{seasonYear}");
+      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append("/comp/v2/competitions/{competitionId}/seasons/{seasonYear}");
       uri.Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)));
       uri.Replace("{seasonYear}", Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture)));
       // No empty fallback is applied here. A null result from the fetch reaches the caller as a
@@ -141,7 +141,7 @@ namespace Rensalio.Sports
     {
       // competitionId and seasonYear are required path segments, not optional filters.
       var uri = new StringBuilder();
-      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append($"/comp/v2/competitions/{competitionId}/seasons/{seasonYear}");
+      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append("/comp/v2/competitions/{competitionId}/seasons/{seasonYear}");
       uri.Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)));
       uri.Replace("{seasonYear}", Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture)));
       return Get<Season>(uri.ToString());
@@ -171,7 +171,7 @@ namespace Rensalio.Sports
       // The path ends in "?" so the optional filters can follow. When none are given, the "?" is
       // removed by the length decrement.
       var uri = new StringBuilder();
-      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append($"/comp/v2/competitions/{competitionId}/seasons/{seasonYear}/teams/{teamId}/squad?");
+      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append("/comp/v2/competitions/{competitionId}/seasons/{seasonYear}/teams/{teamId}/squad?");
       uri.Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)));
       uri.Replace("{seasonYear}", Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture)));
       uri.Replace("{teamId}", Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture)));
@@ -196,7 +196,7 @@ namespace Rensalio.Sports
     {
       // Keep this builder in line with GetSquadAsync when changing keys or the path.
       var uri = new StringBuilder();
-      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append($"/comp/v2/competitions/{competitionId}/seasons/{seasonYear}/teams/{teamId}/squad?");
+      uri.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty).Append("/comp/v2/competitions/{competitionId}/seasons/{seasonYear}/teams/{teamId}/squad?");
       uri.Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)));
       uri.Replace("{seasonYear}", Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture)));
       uri.Replace("{teamId}", Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture)));

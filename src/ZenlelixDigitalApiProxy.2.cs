@@ -193,7 +193,7 @@ namespace Rensalio.Sports
             --sb.Length;
             // No empty-result substitution happens here. A null from the service passes straight
             // through to the caller.
-            return await GetAsync<MetaResponseOfCoefficientTeaser>(sb.ToString());
+            return await GetAsync<MetaResponseOfCoefficientTeaser>(sb.ToString(), cancellationToken);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Rensalio.Sports
     public static IEnumerable<Match> GetMatches(string refereeId, string offset, string limit, string competitionId = null)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/referee/" + refereeId + "/matches?");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/referee/{refereeId}/matches?");
         url__.Replace("{refereeId}", Uri.EscapeDataString(ConvertToString(refereeId, CultureInfo.InvariantCulture)));
         // Each name and value is escaped separately. A value containing '&', '=' or '#' is
         // therefore sent as data and cannot split or end the query.
@@ -50,9 +50,9 @@ namespace Rensalio.Sports
     public static async Task<Match> GetMatchAsync(string matchId)
     {
         StringBuilder url__ = new StringBuilder();
-        // The match ID is joined into the path as given, with no escaping. This request has no
+        // The match ID is escaped into the path. This request has no
         // query, so no separator needs trimming afterwards.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId);
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
         // This is the single-object form, so a null answer is passed on to the caller as null
@@ -68,7 +68,7 @@ namespace Rensalio.Sports
     public static Match GetMatch(string matchId)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId);
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
         return Get<Match>(url__.ToString());
@@ -82,9 +82,9 @@ namespace Rensalio.Sports
     public static async Task<MatchEvent> GetEventAsync(string eventId)
     {
         StringBuilder url__ = new StringBuilder();
-        // The event ID is joined into the path as given. The result may be null when the service
+        // The event ID is escaped into the path. The result may be null when the service
         // returns nothing.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/" + eventId);
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
         url__.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
         
         return await GetAsync<MatchEvent>(url__.ToString());
@@ -98,7 +98,7 @@ namespace Rensalio.Sports
     public static MatchEvent GetEvent(string eventId)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/" + eventId);
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
         url__.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
         
         return Get<MatchEvent>(url__.ToString());
@@ -232,17 +232,16 @@ namespace Rensalio.Sports
     /// <param name="limit">The maximum number of records in the result.</param>
     /// <param name="order">Order of return: DESC = descendant(default), ASC = ascendant.</param>
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchEvent] that represents the asynchronous operation. The task result contains the list of match events.</returns>
-    public static async Task<IEnumerable<MatchEvent>> GetMatchEventsAsync(string matchId, EventTypes filter, string offset, string limit, string order = "ASC")
+    public static async Task<IEnumerable<MatchEvent>> GetMatchEventsAsync(string matchId, EventTypes filter, string offset, string limit, string order = null)
     {
         StringBuilder url__ = new StringBuilder();
-        // The match ID is placed in the path as given, and the query follows the "events?" suffix.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId + "/events?");
+        // The match ID is escaped into the path, and the query follows the "events?" suffix.
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
         url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
         url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
-        // The async form defaults the order to "ASC", so it is sent unless the caller passes null
-        // explicitly.
+        // The order defaults to null, which leaves the parameter out of the query.
         if (order !=null) {
             url__.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
         }
@@ -265,7 +264,7 @@ namespace Rensalio.Sports
     public static IEnumerable<MatchEvent> GetMatchEvents(string matchId, EventTypes filter, string offset, string limit, string order = null)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId + "/events?");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
         url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
@@ -291,7 +290,7 @@ namespace Rensalio.Sports
     {
         StringBuilder url__ = new StringBuilder();
         // Lineups have no query, so nothing is trimmed. A null answer is returned unchanged.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId + "/lineups");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
         return await GetAsync<MatchLineup>(url__.ToString());
@@ -307,7 +306,7 @@ namespace Rensalio.Sports
     public static MatchLineup GetMatchLineups(string matchId)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/" + matchId + "/lineups");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
         return Get<MatchLineup>(url__.ToString());
@@ -405,9 +404,9 @@ namespace Rensalio.Sports
     public static async Task<IEnumerable<PlayerStatistic>> GetPlayerStatisticAsync(string matchId, IEnumerable<object> playerId = null, IEnumerable<object> optionalFields = null)
     {
         StringBuilder url__ = new StringBuilder();
-        // The match ID is joined into the path as given, and the address ends in '?' because both
+        // The match ID is escaped into the path, and the address ends in '?' because both
         // lists are optional.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/" + matchId + "?");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         // With no player IDs, nothing is added, and the service returns every player in the match.
         if (playerId !=null) {
@@ -437,7 +436,7 @@ namespace Rensalio.Sports
     public static IEnumerable<PlayerStatistic> GetPlayerStatistic(string matchId, IEnumerable<object> playerId = null, IEnumerable<object> optionalFields = null)
     {
         StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/" + matchId + "?");
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
         url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         if (playerId !=null) {
             foreach (var item_ in playerId) { url__.Append(Uri.EscapeDataString(PlayerIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
@@ -519,8 +518,8 @@ namespace Rensalio.Sports
     public static IEnumerable<MatchPlayerStatistic> GetPlayerParticipationStatistic(string playerId, int numberOfMatches)
     {
         StringBuilder url__ = new StringBuilder();
-        // Here the player ID is joined into the path without escaping, unlike the async form.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/" + playerId + "?");
+        // The player ID is escaped into the path, as in the async form.
+        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/{playerId}?");
         url__.Replace("{playerId}", Uri.EscapeDataString(ConvertToString(playerId, CultureInfo.InvariantCulture)));
         // The invariant culture keeps the count in plain digits whatever the machine's regional
         // settings are. For example, 1200 becomes "1200", never a grouped or localised form.

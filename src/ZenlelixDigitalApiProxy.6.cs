@@ -106,9 +106,9 @@ namespace Rensalio.Sports {
             }
         }
 
-        private static async Task<T> GetAsync<T>(string uri) {
+        private static async Task<T> GetAsync<T>(string uri, CancellationToken cancellationToken = default) {
             Trace.WriteLine(uri);
-            using (HttpResponseMessage httpResponse = await _client.GetAsync(uri)) {
+            using (HttpResponseMessage httpResponse = await _client.GetAsync(uri, cancellationToken)) {
                 if (httpResponse.IsSuccessStatusCode) {
                     using (HttpContent content = httpResponse.Content) {
                         using (Stream streamReader = await content.ReadAsStreamAsync()) {
@@ -129,7 +129,7 @@ namespace Rensalio.Sports {
                     Thread.Sleep(100);
                     // Each retry nests another awaited call and another open response until a
                     // non-429 reply arrives.
-                    return await GetAsync<T>(uri);
+                    return await GetAsync<T>(uri, cancellationToken);
                 }
                 // Any other non-success status gives default(T) instead of throwing, which the
                 // public callers turn into an empty sequence.

@@ -179,11 +179,10 @@ namespace Rensalio.Sports
             // machine locale, for example 1.5 and never 1,5.
             if (cultureInfo == null) cultureInfo = CultureInfo.InvariantCulture;
 
-            // The name is escaped here, and the value goes through ConvertToString as returned,
-            // with no EscapeDataString applied to it. Each pair ends with '&', and callers must
-            // trim the final one.
+            // The name and the value from ConvertToString are both escaped here. Each pair ends
+            // with '&', and callers must trim the final one.
             builder
-                .Append($"{EscapeUrl(header)}={ConvertToString(item, cultureInfo)}")
+                .Append($"{EscapeUrl(header)}={EscapeUrl(ConvertToString(item, cultureInfo))}")
                 .Append("&");
 
             return builder;
@@ -353,7 +352,7 @@ namespace Rensalio.Sports
             var stringBuilder = new StringBuilder();
             string path = stringBuilder
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
-                .Append($"/{CompetitionVersion}/competitions/{competitionId}/seasons")
+                .Append($"/{CompetitionVersion}/competitions/{{competitionId}}/seasons")
                 .Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)))
                 .ToString();
 
@@ -373,7 +372,7 @@ namespace Rensalio.Sports
             var stringBuilder = new StringBuilder();
             string path = stringBuilder
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
-                .Append($"/{CompetitionVersion}/competitions/{competitionId}/seasons")
+                .Append($"/{CompetitionVersion}/competitions/{{competitionId}}/seasons")
                 .Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)))
                 .ToString();
 

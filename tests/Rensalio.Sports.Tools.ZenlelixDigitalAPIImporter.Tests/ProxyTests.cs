@@ -100,6 +100,7 @@ public class ProxyTests
         Assert.Equal([102L], seasonal.Data.Members.Select(m => m.Member.Id));
         var overall = await ZenlelixDigitalApiProxy.GetCoefficientAsync(CoefficientType.MEN_CLUB, CoefficientRange.OVERALL, 2025, 103, null, null, null, CancellationToken.None);
         Assert.Equal(2, overall.Data.Members.Single(m => m.Member.Id == 103).OverallRanking.Position);
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => ZenlelixDigitalApiProxy.GetCoefficientAsync(CoefficientType.MEN_CLUB, CoefficientRange.OVERALL, 2025, 103, null, null, null, new CancellationToken(true)));
     }
 
     #endregion
