@@ -145,14 +145,15 @@ public class PushTests
         foreach (var feed in feeds)
         {
             received = new TaskCompletionSource<PushMessageEventArgs>();
+            second = new TaskCompletionSource<PushMessageEventArgs>();
             await Broadcast($"{{\"type\":\"B2B_LIVE_FEED\",\"data\":{{\"info\":{{\"feedName\":\"{feed.Name}\"}},\"data\":{feed.Data}}}}}");
             var args = await Within(received);
             Assert.Equal((feed.Name, feed.Type, feed.Name), (args.MessageTypeName, args.DataType, args.Info.FeedName));
+            Assert.Same(args, await Within(second));
         }
         received = new TaskCompletionSource<PushMessageEventArgs>();
         await Broadcast("{\"type\":\"B2B_LIVE_FEED\",\"data\":{\"info\":{\"feedName\":\"MATCH_TEAM_STATISTICS\"},\"data\":{\"teamStatistics\":[{\"teamId\":\"104\"}]}}}");
         Assert.Equal("104", (await Within(received)).GetData<MatchTeamStatisticsFeedMessage>().Data.Data.Statistics.Single().TeamId);
-        Assert.Equal("MATCH_PLAYER_STATISTICS", (await Within(second)).MessageTypeName);
         await notifier.Stop();
     }
 
