@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 // General Information about an assembly is controlled through the following 
@@ -30,3 +31,4 @@ using System.Runtime.InteropServices;
 //
 [assembly: AssemblyVersion("5.6.0.291")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
+[assembly: InternalsVisibleTo("Rensalio.Sports.Tools.ZenlelixDigitalAPIImporter.Tests")]

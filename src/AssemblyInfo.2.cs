@@ -1,2 +1,0 @@
-using System.Runtime.CompilerServices;
-[assembly: InternalsVisibleTo("Rensalio.Sports.Tools.ZenlelixDigitalAPIImporter.Tests")]
