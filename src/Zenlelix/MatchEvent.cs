@@ -67,13 +67,13 @@ namespace Rensalio.Sports.Zenlelix
         /// Gets or sets the player, substitute, manager, or team associated with a match event.
         /// </summary>
         [JsonProperty("primaryActor")]
-        public ActorOfobject PrimaryActor { get; set; }
+        public Actor PrimaryActor { get; set; }
 
         /// <summary>
         /// Gets or sets the player, substitute, manager, or team associated with a match event.
         /// </summary>
         [JsonProperty("secondaryActor")]
-        public ActorOfobject SecondaryActor { get; set; }
+        public Actor SecondaryActor { get; set; }
 
         /// <summary>
         /// Gets or sets the type of a match event.

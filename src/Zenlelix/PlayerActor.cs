@@ -5,7 +5,7 @@ namespace Rensalio.Sports.Zenlelix
     /// <summary>
     /// Represents a player actor.
     /// </summary>
-    public class playeractor
+    public class PlayerActor
     {
         /// <summary>
         /// Gets or sets the player person.

@@ -5,7 +5,7 @@ namespace Rensalio.Sports.Zenlelix
     /// <summary>
     /// Represents an actor object in the ZENLELIX API.
     /// </summary>
-    public class ActorOfobject : BaseZenlelixObject
+    public class Actor : BaseZenlelixObject
     {
         /// <summary>
         /// Gets or sets the person object associated with each actor.
