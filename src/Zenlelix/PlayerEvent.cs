@@ -24,7 +24,7 @@ namespace Rensalio.Sports.Zenlelix
         /// Gets or sets the penalty type.
         /// </summary>
         [JsonProperty("penaltyType")]
-        public PenaltyType penaltyType { get; set; }
+        public PenaltyType PenaltyType { get; set; }
 
         /// <summary>
         /// Gets or sets the player.
