@@ -237,11 +237,11 @@ namespace Rensalio.Sports
             switch (type)
             {
                 case "B2B_MATCH_STATE":
-                    B2bMatchStateMessage? matchSate = jsonAppSchema.ToObject<B2bMatchStateMessage>();
-                    if (matchSate != null)
+                    B2bMatchStateMessage? matchState = jsonAppSchema.ToObject<B2bMatchStateMessage>();
+                    if (matchState != null)
                     {
-                        Logger.Info("Called PushMessageReceived: {0}", matchSate.Data);
-                        PushMessageReceived?.Invoke(this, new MatchStatePushMessageEventArgs(matchSate.Data));
+                        Logger.Info("Called PushMessageReceived: {0}", matchState.Data);
+                        PushMessageReceived?.Invoke(this, new MatchStatePushMessageEventArgs(matchState.Data));
                     }
 
                     break;
@@ -274,10 +274,10 @@ namespace Rensalio.Sports
             switch (info.FeedName)
             {
                 case "MATCH_STATE":
-                    var matchSate = token.ToObject<MatchStateFeedMessage>();
-                    if (matchSate != null)
-                        PushMessageReceived?.Invoke(this, new MatchStatePushMessageEventArgs(matchSate.Data,
-                            matchSate.Data.Info));
+                    var matchState = token.ToObject<MatchStateFeedMessage>();
+                    if (matchState != null)
+                        PushMessageReceived?.Invoke(this, new MatchStatePushMessageEventArgs(matchState.Data,
+                            matchState.Data.Info));
                     break;
                 case "MATCH_PLAYER_STATISTICS":
                     DispatchMessage<MatchPlayerStatisticsFeedMessage>(token, "MATCH_PLAYER_STATISTICS");

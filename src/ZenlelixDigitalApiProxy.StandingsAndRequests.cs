@@ -96,8 +96,8 @@ namespace Rensalio.Sports {
             // GetResponse throws WebException on non-success statuses, so unlike GetAsync, the
             // synchronous path never returns default for an error reply and never retries on 429.
             using (HttpWebResponse httpResponse = (HttpWebResponse)CreateWebRequest(uri, HttpMethod.Get).GetResponse()) {
-                using (Stream responceStream = httpResponse.GetResponseStream()) {
-                    using (StreamReader streamReader = new StreamReader(responceStream)) {
+                using (Stream responseStream = httpResponse.GetResponseStream()) {
+                    using (StreamReader streamReader = new StreamReader(responseStream)) {
                         using (JsonTextReader reader = new JsonTextReader(streamReader)) {
                             return _serializer.Deserialize<T>(reader);
                         }
@@ -152,9 +152,9 @@ namespace Rensalio.Sports {
         internal static byte[] GetImageAsByteArray(string uri) {
             // Reads the whole body into memory; a non-success status throws from GetResponse.
             using (HttpWebResponse httpResponse = (HttpWebResponse)CreateWebRequest(uri, HttpMethod.Get).GetResponse()) {
-                using (Stream responceStream = httpResponse.GetResponseStream()) {
+                using (Stream responseStream = httpResponse.GetResponseStream()) {
                     using (MemoryStream memoryStream = new MemoryStream()) {
-                        responceStream.CopyTo(memoryStream);
+                        responseStream.CopyTo(memoryStream);
                         return memoryStream.ToArray();
                     }
                 }
@@ -170,7 +170,7 @@ namespace Rensalio.Sports {
             httpWebRequest.PreAuthenticate = true;
             // The subscription key goes on every request built here. Requests sent through _client
             // rely on however that client was configured.
-            httpWebRequest.Headers.Add(SubsciptionKeyHeader, _pass);
+            httpWebRequest.Headers.Add(SubscriptionKeyHeader, _pass);
 
 
             return httpWebRequest;

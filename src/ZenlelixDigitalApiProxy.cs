@@ -23,7 +23,7 @@ namespace Rensalio.Sports
         private const string MatchStatsVersion = "matchstats/v1";
         private const string StandingsVersion = "standings/v1";
 
-        private const string SubsciptionKeyHeader = "Ocp-Apim-Subscription-Key";
+        private const string SubscriptionKeyHeader = "Ocp-Apim-Subscription-Key";
 
         private const string CompetitionIdsHeader = "competitionIds";
         private const string PhaseHeader = "phase";
@@ -151,7 +151,7 @@ namespace Rensalio.Sports
 
             // The key goes on every request as a default header, so the query builders below never
             // add it themselves.
-            client.DefaultRequestHeaders.Add(SubsciptionKeyHeader, pass);
+            client.DefaultRequestHeaders.Add(SubscriptionKeyHeader, pass);
             // Any single request longer than 20 seconds is cancelled by HttpClient, which throws
             // TaskCanceledException.
             client.Timeout = TimeSpan.FromSeconds(20);

@@ -37,12 +37,12 @@ namespace Rensalio.Sports.Tools
 		public static string GetSourceId(Guid guid)
 		{
 			// Guids handed out in another process or before a restart are unknown here and throw.
-			bool binded = _guidToSourceBindingsDictionary.TryGetValue(guid, out string sourceId);
-			if(!binded)
+			bool bound = _guidToSourceBindingsDictionary.TryGetValue(guid, out string sourceId);
+			if(!bound)
 			{
 				throw new KeyNotFoundException($"Id {guid} not found!");
 			}
-			return binded ? sourceId : string.Empty;
+			return bound ? sourceId : string.Empty;
 		}
 
 		private static readonly ConcurrentDictionary<string, Guid> _sourceToGuidBindingsDictionary = new ConcurrentDictionary<string, Guid>();
