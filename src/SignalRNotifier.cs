@@ -227,17 +227,17 @@ namespace Rensalio.Sports
 
             // With NullValueHandling.Ignore, null-valued properties are skipped while the message
             // is read into the JObject.
-            JObject? jsonAppSchema = Serializer.Deserialize<JObject>(reader);
-            Logger.Info("Message parsed. Type: {0}", jsonAppSchema?["type"]?.ToString(Formatting.None) ?? "NO TYPE FOUND");
+            JObject? json = Serializer.Deserialize<JObject>(reader);
+            Logger.Info("Message parsed. Type: {0}", json?["type"]?.ToString(Formatting.None) ?? "NO TYPE FOUND");
 
             // Lookups on a message without a "type" give null, and a null or unrecognised type
             // falls through the switch and is dropped without a log entry.
-            var type = jsonAppSchema["type"]?.ToString();
+            var type = json["type"]?.ToString();
 
             switch (type)
             {
                 case "B2B_MATCH_STATE":
-                    B2bMatchStateMessage? matchState = jsonAppSchema.ToObject<B2bMatchStateMessage>();
+                    B2bMatchStateMessage? matchState = json.ToObject<B2bMatchStateMessage>();
                     if (matchState != null)
                     {
                         Logger.Info("Called PushMessageReceived: {0}", matchState.Data);
@@ -246,7 +246,7 @@ namespace Rensalio.Sports
 
                     break;
                 case "B2B_LIVE_FEED":
-                    ProcessB2BLiveFeed(jsonAppSchema);
+                    ProcessB2BLiveFeed(json);
                     break;
             }
         }

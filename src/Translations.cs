@@ -4,7 +4,6 @@ using Rensalio.Clock.Interfaces;
 using Rensalio.Sports.Enums;
 using Rensalio.Sports.Zenlelix;
 using EFootballCoachFunction = Rensalio.Sports.Enums.EFootballCoachFunction;
-using EPlayerPosition = Rensalio.Sports.Enums.EFootballFieldPosition;
 using EFootballPlayerPosition = Rensalio.Sports.Enums.EFootballPlayerPosition;
 using FieldPosition = Rensalio.Sports.Zenlelix.FieldPosition;
 using PlayerDetailedFieldPosition = Rensalio.Sports.Zenlelix.PlayerDetailedFieldPosition;
@@ -75,12 +74,12 @@ internal static class Translations
         [PersonRole.ZENLELIX_DELEGATE] = ERefereeFunction.Delegate,
     };
 
-    public static IReadOnlyDictionary<FieldPosition, EPlayerPosition> PlayerFieldPositions { get; } = new Dictionary<FieldPosition, EPlayerPosition>
+    public static IReadOnlyDictionary<FieldPosition, EFootballFieldPosition> PlayerFieldPositions { get; } = new Dictionary<FieldPosition, EFootballFieldPosition>
     {
-        [FieldPosition.GOALKEEPER] = EPlayerPosition.Goalkeeper,
-        [FieldPosition.DEFENDER] = EPlayerPosition.Defender,
-        [FieldPosition.MIDFIELDER] = EPlayerPosition.Midfielder,
-        [FieldPosition.FORWARD] = EPlayerPosition.Forward,
+        [FieldPosition.GOALKEEPER] = EFootballFieldPosition.Goalkeeper,
+        [FieldPosition.DEFENDER] = EFootballFieldPosition.Defender,
+        [FieldPosition.MIDFIELDER] = EFootballFieldPosition.Midfielder,
+        [FieldPosition.FORWARD] = EFootballFieldPosition.Forward,
     };
 
     public static IReadOnlyDictionary<FieldPosition, EFootballPlayerPosition> PlayerPositions { get; } = new Dictionary<FieldPosition, EFootballPlayerPosition>
@@ -194,10 +193,10 @@ internal static class Translations
         return !RefereeFunctions.TryGetValue(role, out var result) ? (ERefereeFunction)int.MaxValue : result;
     }
 
-    public static EPlayerPosition GetFieldPosition(FieldPosition position)
+    public static EFootballFieldPosition GetFieldPosition(FieldPosition position)
     {
         // An unmapped position becomes Unknown rather than throwing.
-        return !PlayerFieldPositions.TryGetValue(position, out var result) ? EPlayerPosition.Unknown : result;
+        return !PlayerFieldPositions.TryGetValue(position, out var result) ? EFootballFieldPosition.Unknown : result;
     }
 
     /// <summary>

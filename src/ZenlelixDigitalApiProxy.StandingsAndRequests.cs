@@ -111,10 +111,10 @@ namespace Rensalio.Sports {
             using (HttpResponseMessage httpResponse = await _client.GetAsync(uri, cancellationToken)) {
                 if (httpResponse.IsSuccessStatusCode) {
                     using (HttpContent content = httpResponse.Content) {
-                        using (Stream streamReader = await content.ReadAsStreamAsync()) {
-                            using (StreamReader reader = new StreamReader(streamReader)) {
-                                using (JsonTextReader text = new JsonTextReader(reader)) {
-                                    return _serializer.Deserialize<T>(text);
+                        using (Stream responseStream = await content.ReadAsStreamAsync()) {
+                            using (StreamReader streamReader = new StreamReader(responseStream)) {
+                                using (JsonTextReader reader = new JsonTextReader(streamReader)) {
+                                    return _serializer.Deserialize<T>(reader);
                                 }
                             }
                         }

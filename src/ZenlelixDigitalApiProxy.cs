@@ -678,10 +678,10 @@ namespace Rensalio.Sports
             // trailing '&'.
             path.Length--;
 
-            IEnumerable<TeamPlayer> countries = await GetAsync<IEnumerable<TeamPlayer>>(path.ToString());
+            IEnumerable<TeamPlayer> teamPlayers = await GetAsync<IEnumerable<TeamPlayer>>(path.ToString());
 
             // Just in case that result is null, to avoid unexpected exceptions
-            return countries ?? Enumerable.Empty<TeamPlayer>();
+            return teamPlayers ?? Enumerable.Empty<TeamPlayer>();
         }
 
         /// <summary>
@@ -768,10 +768,10 @@ namespace Rensalio.Sports
             // trailing '&'.
             path.Length--;
 
-            IEnumerable<TeamPlayer> countries = Get<IEnumerable<TeamPlayer>>(path.ToString());
+            IEnumerable<TeamPlayer> teamPlayers = Get<IEnumerable<TeamPlayer>>(path.ToString());
 
             // Just in case that result is null, to avoid unexpected exceptions
-            return countries ?? Enumerable.Empty<TeamPlayer>();
+            return teamPlayers ?? Enumerable.Empty<TeamPlayer>();
         }
 
     }

@@ -370,8 +370,8 @@ namespace Rensalio.Sports.Extensions
               
                   // ToDictionary throws ArgumentException when two statistics share a name. That
                   // case is caught below and reported with each repeated name and its count.
-                  var zenlelixStatsTranslations = zenlelixStats.Statistics.ToDictionary(k=>k.Name, v=>v.Value);
-                  InternalSetStatsValues(playerStats, translations, zenlelixStatsTranslations, parameters);
+                  var zenlelixStatsDictionary = zenlelixStats.Statistics.ToDictionary(k=>k.Name, v=>v.Value);
+                  InternalSetStatsValues(playerStats, translations, zenlelixStatsDictionary, parameters);
                   return true;
               }
               catch (ArgumentException)
@@ -403,8 +403,8 @@ namespace Rensalio.Sports.Extensions
             
                 // Duplicate statistic names raise ArgumentException here, as in the player
                 // mapping.
-                var zenlelixStatsTranslations = zenlelixStats.Statistics.ToDictionary(k=>k.Name, v=>v.Value);
-                InternalSetStatsValues(teamStats, translations, zenlelixStatsTranslations, parameters);
+                var zenlelixStatsDictionary = zenlelixStats.Statistics.ToDictionary(k=>k.Name, v=>v.Value);
+                InternalSetStatsValues(teamStats, translations, zenlelixStatsDictionary, parameters);
                 return true;
             }
             catch (ArgumentException)

@@ -13,7 +13,7 @@ namespace Rensalio.Sports.Tools
         /// </summary>
         private readonly int _deltaBackoff;
         private readonly int _maxDeltaBackOffMilliseconds;
-        private readonly Random _r = new Random();
+        private readonly Random _random = new Random();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ExponentialRetryPolicy"/> class.
@@ -55,7 +55,7 @@ namespace Rensalio.Sports.Tools
                 _deltaBackoff * Math.Pow(1.1, retryContext.PreviousRetryCount));
             // Random.Next has an exclusive upper bound, so the first retry returns exactly the
             // base delay; the shared Random instance is not thread safe.
-            return TimeSpan.FromMilliseconds(_r.Next(_deltaBackoff, nextDelayInMilliseconds));
+            return TimeSpan.FromMilliseconds(_random.Next(_deltaBackoff, nextDelayInMilliseconds));
         }
     }
 }
