@@ -39,28 +39,28 @@ namespace Rensalio.Sports
             // per item. For example, two stats give the StatsHeader key twice, each with its own
             // value. Every pair ends with '&', and the last one is cut off before the request is
             // sent.
-            var _url = new System.Text.StringBuilder();
+            var url = new System.Text.StringBuilder();
             // TrimEnd('/') stops a double slash between the base address and the path when the
             // base address ends with '/'.
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/season-statistics?");
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/season-statistics?");
             // Both the key and the value are escaped, so a value containing '&', '=' or spaces
             // cannot split into extra parameters. InvariantCulture keeps the text the same
             // whatever culture the host runs under.
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             // A null stats sequence throws here, because only optional parameters are
             // null-checked. An empty sequence adds no stats key at all.
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // A null phase leaves the key out, so the service applies its own default.
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&' left by the last pair. Competition id and season year
             // are always appended, so the last character is always '&'. It is never the '?'.
-            _url.Length--;
+            url.Length--;
             // A null result from GetAsync becomes an empty array, so callers can enumerate without
             // a null check.
-            return await GetAsync<IEnumerable<SeasonsStatistic>>(_url.ToString()) ?? new SeasonsStatistic[0];
+            return await GetAsync<IEnumerable<SeasonsStatistic>>(url.ToString()) ?? new SeasonsStatistic[0];
         }
 
         /// <summary>
@@ -69,19 +69,19 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<SeasonsStatistic> GetCompetitionStatistics(string competitionId, string seasonYear, IEnumerable<object> stats, Phase? phase = default)
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/season-statistics?");
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/season-statistics?");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&'. The competition id and season year pairs guarantee one
             // is always present.
-            _url.Length--;
+            url.Length--;
             // A null result becomes an empty array, the same as in the async version.
-            return Get<IEnumerable<SeasonsStatistic>>(_url.ToString()) ?? new SeasonsStatistic[0];
+            return Get<IEnumerable<SeasonsStatistic>>(url.ToString()) ?? new SeasonsStatistic[0];
         }
 
         /// <summary>
@@ -119,32 +119,32 @@ namespace Rensalio.Sports
             // The parameter order differs from GetCompetitionStatisticsAsync: seasonYear comes
             // after teamId and is optional here. The query pairs are appended in a fixed order
             // that does not follow the parameter list.
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-statistics?");
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-statistics?");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // Each team id adds its own TeamIdHeader pair, so several teams can be asked for in
             // one request. A null teamId throws here, and so does a null stats sequence on the
             // loop above.
-            foreach (var _item in teamId)
-                _url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in teamId)
+                url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
              // Unlike in the season statistics call, a null seasonYear here just leaves the key
              // out.
              if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             // optionalFields is the only list parameter that may be null. When it is null, no
             // OptionalFieldsHeader key is sent.
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // The competition id pair is always written first, so a trailing '&' is always there
             // to remove.
-            _url.Length--;
+            url.Length--;
             // A null result becomes an empty array of TeamStatistic.
-            return await GetAsync<IEnumerable<TeamStatistic>>(_url.ToString()) ?? new TeamStatistic[0];
+            return await GetAsync<IEnumerable<TeamStatistic>>(url.ToString()) ?? new TeamStatistic[0];
         }
 
         /// <summary>
@@ -153,23 +153,23 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<TeamStatistic> GetTeamCompetitionStatistics(string competitionId, IEnumerable<object> stats, IEnumerable<object> teamId, string seasonYear, Phase? phase = default, IEnumerable<object> optionalFields = null)
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-statistics?");
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in teamId)
-                _url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-statistics?");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in teamId)
+                url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
              if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&' that the competition id pair guarantees.
-            _url.Length--;
-            return Get<IEnumerable<TeamStatistic>>(_url.ToString()) ?? new TeamStatistic[0];
+            url.Length--;
+            return Get<IEnumerable<TeamStatistic>>(url.ToString()) ?? new TeamStatistic[0];
         }
 
         /// <summary>
@@ -205,31 +205,31 @@ namespace Rensalio.Sports
             // and fieldPosition are sent only when they are not null. The endpoint is
             // player-ranking-leader, which is not the player-ranking path used by
             // GetPlayerRankingAsync.
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking-leader?");
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking-leader?");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // limit is appended even when it is null. It is passed through ConvertToString like
             // every other value.
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             // offset is optional here but required in GetPlayerRankingAsync.
             if (offset != null)
-                _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // A null fieldPosition leaves the key out.
             if (fieldPosition != null)
-                _url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&'. The competition id and limit pairs always provide one.
-            _url.Length--;
+            url.Length--;
             // A null result becomes an empty array of PlayerRanking.
-            return await GetAsync<IEnumerable<PlayerRanking>>(_url.ToString()) ?? new PlayerRanking[0];
+            return await GetAsync<IEnumerable<PlayerRanking>>(url.ToString()) ?? new PlayerRanking[0];
         }
 
         /// <summary>
@@ -238,27 +238,27 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<PlayerRanking> GetPlayerLeaders(string competitionId, IEnumerable<object> stats, string limit, string seasonYear = null, Phase? phase = default, string offset = null, IEnumerable<object> optionalFields = null, FieldPosition? fieldPosition = default)
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking-leader?");
-            _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking-leader?");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             if (offset != null)
-                _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             if (fieldPosition != null)
-                _url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&'. At least the competition id and limit pairs are
             // present.
-            _url.Length--;
-            return Get<IEnumerable<PlayerRanking>>(_url.ToString()) ?? new PlayerRanking[0];
+            url.Length--;
+            return Get<IEnumerable<PlayerRanking>>(url.ToString()) ?? new PlayerRanking[0];
         }
 
         /// <summary>
@@ -292,37 +292,37 @@ namespace Rensalio.Sports
         {
             // competitionId is a sequence here, so one request can cover several competitions.
             // Each id adds its own CompetitionIdHeader pair. offset and limit are both required.
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking?");
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking?");
             // A null competitionId throws here. An empty one adds no competition key, but the
             // offset and limit pairs that follow still keep the query non-empty.
-            foreach (var _item in competitionId)
-                _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in competitionId)
+                url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             // teamId is a single optional value here, unlike the sequence taken by the team
             // statistics call.
             if (teamId != null)
-                _url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             // A null order leaves sorting to the service.
             if (order != null)
-                _url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             if (fieldPosition != null)
-                _url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
             // The offset and limit pairs are always appended, so a trailing '&' is present even
             // when competitionId and stats are empty.
-            _url.Length--;
+            url.Length--;
             // A null result becomes an empty array of PlayerStatistic.
-            return await GetAsync<IEnumerable<PlayerStatistic>>(_url.ToString()) ?? new PlayerStatistic[0];
+            return await GetAsync<IEnumerable<PlayerStatistic>>(url.ToString()) ?? new PlayerStatistic[0];
         }
 
         /// <summary>
@@ -331,30 +331,30 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<PlayerStatistic> GetPlayerRanking(IEnumerable<object> competitionId, IEnumerable<object> stats, string offset, string limit, string seasonYear = null, string teamId = null, Phase? phase = default, Order? order = default, IEnumerable<object> optionalFields = null, FieldPosition? fieldPosition = default)
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking?");
-            foreach (var _item in competitionId)
-                _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/player-ranking?");
+            foreach (var item in competitionId)
+                url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (teamId != null)
-                _url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(TeamIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(teamId, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             if (order != null)
-                _url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             if (fieldPosition != null)
-                _url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(FieldPositionHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(fieldPosition, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&'. The offset and limit pairs guarantee one.
-            _url.Length--;
-            return Get<IEnumerable<PlayerStatistic>>(_url.ToString()) ?? new PlayerStatistic[0];
+            url.Length--;
+            return Get<IEnumerable<PlayerStatistic>>(url.ToString()) ?? new PlayerStatistic[0];
         }
 
         /// <summary>
@@ -385,28 +385,28 @@ namespace Rensalio.Sports
         {
             // This takes the same query shape as GetPlayerRankingAsync without teamId and
             // fieldPosition, and sends it to the team-ranking path.
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-ranking?");
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-ranking?");
             // A null competitionId or stats throws on these loops. Empty ones simply add no keys.
-            foreach (var _item in competitionId)
-                _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in competitionId)
+                url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             if (order != null)
-                _url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&'. The offset and limit pairs are always present.
-            _url.Length--;
+            url.Length--;
             // A null result becomes an empty array of TeamStatistic.
-            return await GetAsync<IEnumerable<TeamStatistic>>(_url.ToString()) ?? new TeamStatistic[0];
+            return await GetAsync<IEnumerable<TeamStatistic>>(url.ToString()) ?? new TeamStatistic[0];
         }
 
         /// <summary>
@@ -414,26 +414,26 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<TeamStatistic> GetRanking(IEnumerable<object> competitionId, IEnumerable<object> stats, string offset, string limit, string seasonYear = null, Phase? phase = default, Order? order = default, IEnumerable<object> optionalFields = null)
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-ranking?");
-            foreach (var _item in competitionId)
-                _url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            foreach (var _item in stats)
-                _url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
-            _url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/team-ranking?");
+            foreach (var item in competitionId)
+                url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            foreach (var item in stats)
+                url.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append('&');
+            url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append('&');
             if (seasonYear != null)
-                _url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append('&');
             if (phase != null)
-                _url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append('&');
             if (order != null)
-                _url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
+                url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append('&');
             if (optionalFields != null)
-                foreach (var _item in optionalFields)
-                    _url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(_item, CultureInfo.InvariantCulture))).Append('&');
+                foreach (var item in optionalFields)
+                    url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append('&');
             // This drops the trailing '&' guaranteed by the offset and limit pairs.
-            _url.Length--;
-            return Get<IEnumerable<TeamStatistic>>(_url.ToString()) ?? new TeamStatistic[0];
+            url.Length--;
+            return Get<IEnumerable<TeamStatistic>>(url.ToString()) ?? new TeamStatistic[0];
         }
 
         /// <summary>
@@ -452,10 +452,10 @@ namespace Rensalio.Sports
         {
             // The definitions path takes no query parameters, so no '?' is added and nothing is
             // trimmed afterwards.
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/definitions");
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/definitions");
             // A null result becomes an empty array of StatisticDefinition.
-            return await GetAsync<IEnumerable<StatisticDefinition>>(_url.ToString()) ?? new StatisticDefinition[0];
+            return await GetAsync<IEnumerable<StatisticDefinition>>(url.ToString()) ?? new StatisticDefinition[0];
         }
 
         /// <summary>
@@ -464,9 +464,9 @@ namespace Rensalio.Sports
         /// </summary>
         public static IEnumerable<StatisticDefinition> GetCompetitionStatisticDefinition()
         {
-            var _url = new System.Text.StringBuilder();
-            _url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/definitions");
-            return Get<IEnumerable<StatisticDefinition>>(_url.ToString()) ?? new StatisticDefinition[0];
+            var url = new System.Text.StringBuilder();
+            url.Append(BaseAddress.AbsoluteUri?.TrimEnd('/') ?? "").Append("/compstats/v1/definitions");
+            return Get<IEnumerable<StatisticDefinition>>(url.ToString()) ?? new StatisticDefinition[0];
         }
 
     }

@@ -22,24 +22,24 @@ namespace Rensalio.Sports
     /// <returns>A matches list of the requested referee or the empty list.</returns>
     public static IEnumerable<Match> GetMatches(string refereeId, string offset, string limit, string competitionId = null)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/referee/{refereeId}/matches?");
-        url__.Replace("{refereeId}", Uri.EscapeDataString(ConvertToString(refereeId, CultureInfo.InvariantCulture)));
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/referee/{refereeId}/matches?");
+        url.Replace("{refereeId}", Uri.EscapeDataString(ConvertToString(refereeId, CultureInfo.InvariantCulture)));
         // Each name and value is escaped separately. A value containing '&', '=' or '#' is
         // therefore sent as data and cannot split or end the query.
-        url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
         // A null competition ID leaves the parameter out entirely. An empty string is still sent,
         // as "competitionId=".
         if (competitionId !=null) {
-            url__.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
         }
         // Offset and limit are always appended, so the last character here is always a trailing
         // '&'. Removing it gives "...?offset=0&limit=50" rather than "...&limit=50&".
-        url__.Length--;
+        url.Length--;
         // A null deserialised answer becomes an empty sequence, so callers can enumerate the
         // result without a null check.
-        return Get<IEnumerable<Match>>(url__.ToString()) ?? Enumerable.Empty<Match>();
+        return Get<IEnumerable<Match>>(url.ToString()) ?? Enumerable.Empty<Match>();
     }
 
     /// <summary>
@@ -49,15 +49,15 @@ namespace Rensalio.Sports
     /// <returns>A task of type Rensalio.Sports.Zenlelix.Match that represents the asynchronous operation. The task result contains the match that was created.</returns>
     public static async Task<Match> GetMatchAsync(string matchId)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The match ID is escaped into the path. This request has no
         // query, so no separator needs trimming afterwards.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
         // This is the single-object form, so a null answer is passed on to the caller as null
         // rather than being replaced.
-        return await GetAsync<Match>(url__.ToString());
+        return await GetAsync<Match>(url.ToString());
     }
 
     /// <summary>
@@ -67,11 +67,11 @@ namespace Rensalio.Sports
     /// <returns>A Rensalio.Sports.Zenlelix.Match class that represents the operation's result.</returns>
     public static Match GetMatch(string matchId)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
-        return Get<Match>(url__.ToString());
+        return Get<Match>(url.ToString());
     }
 
     /// <summary>
@@ -81,13 +81,13 @@ namespace Rensalio.Sports
     /// <returns>A task of type Rensalio.Sports.Zenlelix.MatchEvent that represents the asynchronous operation. The task result contains the event that was created.</returns>
     public static async Task<MatchEvent> GetEventAsync(string eventId)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The event ID is escaped into the path. The result may be null when the service
         // returns nothing.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
-        url__.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
+        url.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
         
-        return await GetAsync<MatchEvent>(url__.ToString());
+        return await GetAsync<MatchEvent>(url.ToString());
     }
 
     /// <summary>
@@ -97,11 +97,11 @@ namespace Rensalio.Sports
     /// <returns>A Rensalio.Sports.Zenlelix.MatchEvent class that represents the operation's result.</returns>
     public static MatchEvent GetEvent(string eventId)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
-        url__.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events/{eventId}");
+        url.Replace("{eventId}", Uri.EscapeDataString(ConvertToString(eventId, CultureInfo.InvariantCulture)));
         
-        return Get<MatchEvent>(url__.ToString());
+        return Get<MatchEvent>(url.ToString());
     }
 
     /// <summary>
@@ -126,46 +126,46 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchEvent] that represents the asynchronous operation. The task result contains the list of match events.</returns>
     public static async Task<IEnumerable<MatchEvent>> GetEventsAsync(string competitionId, string seasonYear, EventTypes filter, string offset, string limit, string date = null, string utcOffset = null, MatchStatus? matchStatus = null, Phase? competitionPhase = null, IEnumerable<object> playerIds = null, string order = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The address ends in '?' so that parameters can follow. Five parameters are always
         // appended, so the query is never empty.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events?");
-        url__.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events?");
+        url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
         // The event type filter is an enum, and it is turned into text by ConvertToString before
         // being escaped.
-        url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
         // Each optional filter is sent only when it is not null. Leaving one out lets the service
         // apply its own behaviour for that criterion.
         if (date !=null) {
-            url__.Append(Uri.EscapeDataString(DateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(date, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(DateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(date, CultureInfo.InvariantCulture))).Append("&");
         }
         if (utcOffset !=null) {
-            url__.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
         }
         if (matchStatus !=null) {
-            url__.Append(Uri.EscapeDataString(MatchStatusHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(matchStatus, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(MatchStatusHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(matchStatus, CultureInfo.InvariantCulture))).Append("&");
         }
         if (competitionPhase !=null) {
-            url__.Append(Uri.EscapeDataString(CompetitionPhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionPhase, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(CompetitionPhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionPhase, CultureInfo.InvariantCulture))).Append("&");
         }
         // Each player ID is sent as its own "name=value" pair under the same name, so three IDs
         // make three repeated pairs. Duplicate IDs are sent as many times as they occur, and an
         // empty list adds nothing.
         if (playerIds !=null) {
-            foreach (var item_ in playerIds) { url__.Append(Uri.EscapeDataString(PlayerIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in playerIds) { url.Append(Uri.EscapeDataString(PlayerIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         if (order !=null) {
-            url__.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
         }
         // The last appended pair always ends in '&', and this removes it.
-        url__.Length--;
+        url.Length--;
         
         // An empty or null answer is returned as an empty sequence instead of null.
-        var result_ = await GetAsync<IEnumerable<MatchEvent>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<MatchEvent>();
+        var result = await GetAsync<IEnumerable<MatchEvent>>(url.ToString());
+        return result ?? Enumerable.Empty<MatchEvent>();
     }
 
     /// <summary>
@@ -190,37 +190,37 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchEvent] class that represents the operation's result.</returns>
     public static IEnumerable<MatchEvent> GetEvents(string competitionId, string seasonYear, EventTypes filter, string offset, string limit, string date = null, string utcOffset = null, MatchStatus? matchStatus = null, Phase? competitionPhase = null, IEnumerable<object> playerIds = null, string order = null)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events?");
-        url__.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/events?");
+        url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
         if (date !=null) {
-            url__.Append(Uri.EscapeDataString(DateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(date, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(DateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(date, CultureInfo.InvariantCulture))).Append("&");
         }
         if (utcOffset !=null) {
-            url__.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
         }
         if (matchStatus !=null) {
-            url__.Append(Uri.EscapeDataString(MatchStatusHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(matchStatus, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(MatchStatusHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(matchStatus, CultureInfo.InvariantCulture))).Append("&");
         }
         if (competitionPhase !=null) {
-            url__.Append(Uri.EscapeDataString(CompetitionPhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionPhase, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(CompetitionPhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionPhase, CultureInfo.InvariantCulture))).Append("&");
         }
         if (playerIds !=null) {
             // Repeated pairs are used for the list, one per player ID, in the order the sequence
             // yields them.
-            foreach (var item_ in playerIds) { url__.Append(Uri.EscapeDataString(PlayerIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in playerIds) { url.Append(Uri.EscapeDataString(PlayerIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         if (order !=null) {
-            url__.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
         }
         // At least the five fixed parameters precede this, so the character removed is a '&'.
-        url__.Length--;
+        url.Length--;
         
-        return Get<IEnumerable<MatchEvent>>(url__.ToString()) ?? Enumerable.Empty<MatchEvent>();
+        return Get<IEnumerable<MatchEvent>>(url.ToString()) ?? Enumerable.Empty<MatchEvent>();
     }
 
     /// <summary>
@@ -234,22 +234,22 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchEvent] that represents the asynchronous operation. The task result contains the list of match events.</returns>
     public static async Task<IEnumerable<MatchEvent>> GetMatchEventsAsync(string matchId, EventTypes filter, string offset, string limit, string order = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The match ID is escaped into the path, and the query follows the "events?" suffix.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
-        url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        url.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
         // The order defaults to null, which leaves the parameter out of the query.
         if (order !=null) {
-            url__.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
         }
         // Filter, offset and limit are always present, so this trims a '&'.
-        url__.Length--;
+        url.Length--;
         
-        var result_ = await GetAsync<IEnumerable<MatchEvent>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<MatchEvent>();
+        var result = await GetAsync<IEnumerable<MatchEvent>>(url.ToString());
+        return result ?? Enumerable.Empty<MatchEvent>();
     }
 
     /// <summary>
@@ -263,20 +263,20 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchEvent] class that represents the operation's result.</returns>
     public static IEnumerable<MatchEvent> GetMatchEvents(string matchId, EventTypes filter, string offset, string limit, string order = null)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
-        url__.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-        url__.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/events?");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        url.Append(Uri.EscapeDataString(FilterHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(filter, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
         // In this form the order defaults to null, which leaves the parameter out of the query.
         if (order !=null) {
-            url__.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(OrderHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(order, CultureInfo.InvariantCulture))).Append("&");
         }
         // The last character is a '&' from the last appended parameter.
-        url__.Length--;
+        url.Length--;
         
-        return Get<IEnumerable<MatchEvent>>(url__.ToString()) ?? Enumerable.Empty<MatchEvent>();
+        return Get<IEnumerable<MatchEvent>>(url.ToString()) ?? Enumerable.Empty<MatchEvent>();
     }
 
     /// <summary>
@@ -288,12 +288,12 @@ namespace Rensalio.Sports
     /// <returns>A task of type Rensalio.Sports.Zenlelix.MatchLineup that represents the asynchronous operation. The task result contains the match lineup that was created.</returns>
     public static async Task<MatchLineup> GetMatchLineupsAsync(string matchId)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // Lineups have no query, so nothing is trimmed. A null answer is returned unchanged.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
-        return await GetAsync<MatchLineup>(url__.ToString());
+        return await GetAsync<MatchLineup>(url.ToString());
     }
 
     /// <summary>
@@ -305,11 +305,11 @@ namespace Rensalio.Sports
     /// <returns>A Rensalio.Sports.Zenlelix.MatchLineup class that represents the operation's result.</returns>
     public static MatchLineup GetMatchLineups(string matchId)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/matches/{matchId}/lineups");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         
-        return Get<MatchLineup>(url__.ToString());
+        return Get<MatchLineup>(url.ToString());
     }
 
     /// <summary>
@@ -322,22 +322,22 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.LiveScore] that represents the asynchronous operation. The task result contains the live score that was created.</returns>
     public static async Task<IEnumerable<LiveScore>> GetLiveScoreAsync(IEnumerable<object> competitionId = null, IEnumerable<object> matchId = null, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The calls are nested so that each one appends to the builder returned by the one inside
         // it. Competition IDs come first, then match IDs, then optional fields, all after the '?'
         // of the livescore path.
         AppendItem(
             AppendItem(
-                AppendItem(url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/livescore?"), CompetitionIdHeader, competitionId, null),
+                AppendItem(url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/livescore?"), CompetitionIdHeader, competitionId, null),
                 MatchIdHeader, matchId, null),
             OptionalFieldsHeader, optionalFields, null);
         // This removes the last character. It is a '&' after the last pair, or the '?' itself when
         // no list adds anything.
-        url__.Length--;
+        url.Length--;
         
         // A null answer becomes an empty sequence.
-        IEnumerable<LiveScore> result_ = await GetAsync<IEnumerable<LiveScore>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<LiveScore>();
+        IEnumerable<LiveScore> result = await GetAsync<IEnumerable<LiveScore>>(url.ToString());
+        return result ?? Enumerable.Empty<LiveScore>();
     }
 
     /// <summary>
@@ -350,18 +350,18 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.LiveScore] class that represents the operation's result.</returns>
     public static IEnumerable<LiveScore> GetLiveScore(IEnumerable<object> competitionId = null, IEnumerable<object> matchId = null, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The order is the same as in the async form: competition IDs, then match IDs, then
         // optional fields.
         AppendItem(
             AppendItem(
-                AppendItem(url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/livescore?"), CompetitionIdHeader, competitionId, null),
+                AppendItem(url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/match/v5/livescore?"), CompetitionIdHeader, competitionId, null),
                 MatchIdHeader, matchId, null),
             OptionalFieldsHeader, optionalFields, null);
         // This trims the trailing separator, which is the '?' when all three lists add nothing.
-        url__.Length--;
+        url.Length--;
         
-        return Get<IEnumerable<LiveScore>>(url__.ToString()) ?? Enumerable.Empty<LiveScore>();
+        return Get<IEnumerable<LiveScore>>(url.ToString()) ?? Enumerable.Empty<LiveScore>();
     }
 
     /// <summary>
@@ -370,15 +370,15 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.StatisticDefinition] that represents the asynchronous operation. The task result contains the list of statistic definition that was created.</returns>
     public static async Task<IEnumerable<StatisticDefinition>> GetMatchStatisticDefinitionAsync()
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The definitions request takes no parameters, so the address is the base plus a fixed
         // path.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/definitions");
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/definitions");
         
         // A null answer becomes an empty sequence, so callers can always enumerate the
         // definitions.
-        var result_ = await GetAsync<IEnumerable<StatisticDefinition>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<StatisticDefinition>();
+        var result = await GetAsync<IEnumerable<StatisticDefinition>>(url.ToString());
+        return result ?? Enumerable.Empty<StatisticDefinition>();
     }
 
     /// <summary>
@@ -387,10 +387,10 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.StatisticDefinition] class that represents the operation's result.</returns>
     public static IEnumerable<StatisticDefinition> GetMatchStatisticDefinition()
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/definitions");
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/definitions");
         
-        return Get<IEnumerable<StatisticDefinition>>(url__.ToString()) ?? Enumerable.Empty<StatisticDefinition>();
+        return Get<IEnumerable<StatisticDefinition>>(url.ToString()) ?? Enumerable.Empty<StatisticDefinition>();
     }
 
     /// <summary>
@@ -403,26 +403,26 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.PlayerStatistic] that represents the asynchronous operation. The task result contains the player statistic that was created.</returns>
     public static async Task<IEnumerable<PlayerStatistic>> GetPlayerStatisticAsync(string matchId, IEnumerable<object> playerId = null, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The match ID is escaped into the path, and the address ends in '?' because both
         // lists are optional.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         // With no player IDs, nothing is added, and the service returns every player in the match.
         if (playerId !=null) {
             // Each player ID becomes a separate repeated pair, so duplicates are sent as many
             // times as they occur.
-            foreach (var item_ in playerId) { url__.Append(Uri.EscapeDataString(PlayerIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in playerId) { url.Append(Uri.EscapeDataString(PlayerIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         if (optionalFields !=null) {
-            foreach (var item_ in optionalFields) { url__.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in optionalFields) { url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         // When both lists are null or empty, this removes the '?'. Otherwise it removes the final
         // '&'.
-        url__.Length--;
+        url.Length--;
         
-        var result_ = await GetAsync<IEnumerable<PlayerStatistic>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<PlayerStatistic>();
+        var result = await GetAsync<IEnumerable<PlayerStatistic>>(url.ToString());
+        return result ?? Enumerable.Empty<PlayerStatistic>();
     }
 
     /// <summary>
@@ -435,19 +435,19 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.PlayerStatistic] class that represents the operation's result.</returns>
     public static IEnumerable<PlayerStatistic> GetPlayerStatistic(string matchId, IEnumerable<object> playerId = null, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
-        url__.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-statistics/{matchId}?");
+        url.Replace("{matchId}", Uri.EscapeDataString(ConvertToString(matchId, CultureInfo.InvariantCulture)));
         if (playerId !=null) {
-            foreach (var item_ in playerId) { url__.Append(Uri.EscapeDataString(PlayerIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in playerId) { url.Append(Uri.EscapeDataString(PlayerIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         if (optionalFields !=null) {
-            foreach (var item_ in optionalFields) { url__.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in optionalFields) { url.Append(Uri.EscapeDataString(OptionalFieldsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         // The character removed is either the lone '?' or the '&' after the last list item.
-        url__.Length--;
+        url.Length--;
         
-        return Get<IEnumerable<PlayerStatistic>>(url__.ToString()) ?? Enumerable.Empty<PlayerStatistic>();
+        return Get<IEnumerable<PlayerStatistic>>(url.ToString()) ?? Enumerable.Empty<PlayerStatistic>();
     }
 
     /// <summary>
@@ -458,15 +458,15 @@ namespace Rensalio.Sports
     /// <returns>A task of type System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.TeamStatistic] that represents the asynchronous operation. The task result contains the team statistic that was created.</returns>
     public static async Task<IEnumerable<TeamStatistic>> GetTeamStatisticAsync(string matchId, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The match ID is escaped into the path, and the optional fields are appended to the same
         // builder after the '?'.
-        AppendItem(url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/team-statistics/" + EscapeUrl(ConvertToString(matchId, null)) + "?"), OptionalFieldsHeader, optionalFields, null);
+        AppendItem(url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/team-statistics/" + EscapeUrl(ConvertToString(matchId, null)) + "?"), OptionalFieldsHeader, optionalFields, null);
         // This removes either the '?' or the '&' left after the last optional field.
-        url__.Length--;
+        url.Length--;
         
-        IEnumerable<TeamStatistic> result_ = await GetAsync<IEnumerable<TeamStatistic>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<TeamStatistic>();
+        IEnumerable<TeamStatistic> result = await GetAsync<IEnumerable<TeamStatistic>>(url.ToString());
+        return result ?? Enumerable.Empty<TeamStatistic>();
     }
 
     /// <summary>
@@ -477,13 +477,13 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.TeamStatistic] class that represents the operation's result.</returns>
     public static IEnumerable<TeamStatistic> GetTeamStatistic(string matchId, IEnumerable<object> optionalFields = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // This builds the same address as the async form: an escaped match ID followed by optional
         // field pairs.
-        AppendItem(url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/team-statistics/" + EscapeUrl(ConvertToString(matchId, null)) + "?"), OptionalFieldsHeader, optionalFields, null);
-        url__.Length--;
+        AppendItem(url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/team-statistics/" + EscapeUrl(ConvertToString(matchId, null)) + "?"), OptionalFieldsHeader, optionalFields, null);
+        url.Length--;
         
-        return Get<IEnumerable<TeamStatistic>>(url__.ToString()) ?? Enumerable.Empty<TeamStatistic>();
+        return Get<IEnumerable<TeamStatistic>>(url.ToString()) ?? Enumerable.Empty<TeamStatistic>();
     }
 
     /// <summary>
@@ -496,17 +496,17 @@ namespace Rensalio.Sports
     {
         // The player ID goes into the path through EscapeUrl, so a slash or question mark inside
         // the ID stays inside this one path segment and does not start a new segment or the query.
-        StringBuilder url__ = new StringBuilder();
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/" + EscapeUrl(ConvertToString(playerId, null)) + "?");
+        StringBuilder url = new StringBuilder();
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/" + EscapeUrl(ConvertToString(playerId, null)) + "?");
         // The int is boxed so it can be passed to the object-taking AppendItem. It is formatted
         // there rather than with the invariant culture used elsewhere.
-        AppendItem(url__, NumberOfMatchesHeader, (object)numberOfMatches, null);
+        AppendItem(url, NumberOfMatchesHeader, (object)numberOfMatches, null);
         // This drops the last character of the address, which is the separator left after the
         // final appended parameter.
-        url__.Length--;
+        url.Length--;
         
-        IEnumerable<MatchPlayerStatistic> result_ = await GetAsync<IEnumerable<MatchPlayerStatistic>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<MatchPlayerStatistic>();
+        IEnumerable<MatchPlayerStatistic> result = await GetAsync<IEnumerable<MatchPlayerStatistic>>(url.ToString());
+        return result ?? Enumerable.Empty<MatchPlayerStatistic>();
     }
 
     /// <summary>
@@ -517,18 +517,18 @@ namespace Rensalio.Sports
     /// <returns>A System.Collections.Generic.IEnumerable`1[Rensalio.Sports.Zenlelix.MatchPlayerStatistic] class that represents the operation's result.</returns>
     public static IEnumerable<MatchPlayerStatistic> GetPlayerParticipationStatistic(string playerId, int numberOfMatches)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // The player ID is escaped into the path, as in the async form.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/{playerId}?");
-        url__.Replace("{playerId}", Uri.EscapeDataString(ConvertToString(playerId, CultureInfo.InvariantCulture)));
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/{playerId}?");
+        url.Replace("{playerId}", Uri.EscapeDataString(ConvertToString(playerId, CultureInfo.InvariantCulture)));
         // The invariant culture keeps the count in plain digits whatever the machine's regional
         // settings are. For example, 1200 becomes "1200", never a grouped or localised form.
-        url__.Append(Uri.EscapeDataString(NumberOfMatchesHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(numberOfMatches, CultureInfo.InvariantCulture))).Append("&");
+        url.Append(Uri.EscapeDataString(NumberOfMatchesHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(numberOfMatches, CultureInfo.InvariantCulture))).Append("&");
         // A parameter is always appended just above, so the character removed here is always its
         // trailing '&'.
-        url__.Length--;
+        url.Length--;
         
-        return Get<IEnumerable<MatchPlayerStatistic>>(url__.ToString()) ?? Enumerable.Empty<MatchPlayerStatistic>();
+        return Get<IEnumerable<MatchPlayerStatistic>>(url.ToString()) ?? Enumerable.Empty<MatchPlayerStatistic>();
     }
 
     /// <summary>
@@ -544,37 +544,37 @@ namespace Rensalio.Sports
     /// <returns>A task that represents the asynchronous operation. The task result contains a list of Standing.</returns>
     public static async Task<IEnumerable<Standings>> GetStandingsAsync(string competitionId = null, string seasonYear = null, string roundId = null, IEnumerable<object> groupIds = null, IEnumerable<object> teamIds = null, Phase? phase = null)
     {
-        StringBuilder url__ = new StringBuilder();
+        StringBuilder url = new StringBuilder();
         // Every standings filter is optional, so the '?' may end up being the last character.
-        url__.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/standings/v1/standings?");
+        url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/standings/v1/standings?");
         if (competitionId !=null) {
-            url__.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
         }
         if (seasonYear !=null) {
-            url__.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
         }
         if (roundId !=null) {
-            url__.Append(Uri.EscapeDataString(RoundIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(roundId, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(RoundIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(roundId, CultureInfo.InvariantCulture))).Append("&");
         }
         // Group and team IDs are each sent as repeated pairs, one for every element, including
         // duplicates.
         if (groupIds !=null) {
-            foreach (var item_ in groupIds) { url__.Append(Uri.EscapeDataString(GroupIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in groupIds) { url.Append(Uri.EscapeDataString(GroupIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         if (teamIds !=null) {
-            foreach (var item_ in teamIds) { url__.Append(Uri.EscapeDataString(TeamIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append("&"); }
+            foreach (var item in teamIds) { url.Append(Uri.EscapeDataString(TeamIdsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&"); }
         }
         // A null phase leaves the parameter out, so phase is not used as a criterion.
         if (phase !=null) {
-            url__.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append("&");
+            url.Append(Uri.EscapeDataString(PhaseHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(phase, CultureInfo.InvariantCulture))).Append("&");
         }
         // With no filters at all this removes the '?', giving the bare standings path. Otherwise
         // it removes the final '&'.
-        url__.Length--;
+        url.Length--;
         
         // A null answer becomes an empty sequence.
-        var result_ = await GetAsync<IEnumerable<Standings>>(url__.ToString());
-        return result_ ?? Enumerable.Empty<Standings>();
+        var result = await GetAsync<IEnumerable<Standings>>(url.ToString());
+        return result ?? Enumerable.Empty<Standings>();
     }
     }
 }
