@@ -500,7 +500,7 @@ namespace Rensalio.Sports
         url.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd('/')).Append("/matchstats/v1/player-participation-statistics/" + EscapeUrl(ConvertToString(playerId, null)) + "?");
         // The int is boxed so it can be passed to the object-taking AppendItem. It is formatted
         // there rather than with the invariant culture used elsewhere.
-        AppendItem(url, NumberOfMatchesHeader, (object)numberOfMatches, null);
+        AppendItem(url, NumberOfMatchesHeader, numberOfMatches, null);
         // This drops the last character of the address, which is the separator left after the
         // final appended parameter.
         url.Length--;

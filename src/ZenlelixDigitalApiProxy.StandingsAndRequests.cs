@@ -206,9 +206,8 @@ namespace Rensalio.Sports {
                 return Convert.ToBase64String((byte[])value);
             }
             else if (value != null && value.GetType().IsArray) { // special case for array to join all elements
-                Array arrayValue = value as Array;
                 // A null element is skipped by OfType, so { 1, null, 3 } becomes "1,3".
-                return ((arrayValue as IEnumerable)?.OfType<object>() ?? Enumerable.Empty<object>()).ConvertCollection(cultureInfo);
+                return ((Array)value).OfType<object>().ConvertCollection(cultureInfo);
             }
             else if (value is IList) { // see if this is list
                 return ((IList)value).ConvertCollection(cultureInfo);

@@ -212,8 +212,7 @@ namespace Rensalio.Sports
         {
             // This is the asynchronous counterpart of GetCompetitions. It builds the query through
             // AppendItem, while the synchronous version appends each element inline.
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competitions?")
                 .AppendItem(CompetitionIdsHeader, competitionIds)
@@ -262,8 +261,7 @@ namespace Rensalio.Sports
             IEnumerable<object> sportsTypes = null, string offset = "", string limit = "")
         {
             // This is the synchronous counterpart. It blocks the calling thread until Get returns.
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competitions?")
                 .AppendItem(CompetitionIdsHeader, competitionIds);
@@ -349,8 +347,7 @@ namespace Rensalio.Sports
         {
             // The path has no query string, so there is no trailing separator to trim, and the
             // result is returned without a null fallback.
-            var stringBuilder = new StringBuilder();
-            string path = stringBuilder
+            string path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competitions/{{competitionId}}/seasons")
                 .Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)))
@@ -369,8 +366,7 @@ namespace Rensalio.Sports
         {
             // Unlike the other list calls, this returns Get's result directly, so a null response
             // reaches the caller as null.
-            var stringBuilder = new StringBuilder();
-            string path = stringBuilder
+            string path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competitions/{{competitionId}}/seasons")
                 .Replace("{competitionId}", Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture)))
@@ -390,8 +386,7 @@ namespace Rensalio.Sports
         {
             // The async and sync city calls build identical URLs, so a change to one must be
             // mirrored in the other.
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/cities?")
                 .Append($"{Uri.EscapeDataString(LimitHeader)}=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&")
@@ -415,8 +410,7 @@ namespace Rensalio.Sports
         /// <returns></returns>
         public static IEnumerable<City> GetCities(string limit, string offset)
         {
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/cities?")
                 .Append($"{Uri.EscapeDataString(LimitHeader)}=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&")
@@ -439,8 +433,7 @@ namespace Rensalio.Sports
         /// <returns></returns>
         public static async Task<IEnumerable<CompetitionStructure>> GetCompetitionStructureAsync(string competitionId, IEnumerable<object> seasonYears, Phase? phase = null)
         {
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competition-structure?")
                 .Append($"{Uri.EscapeDataString(CompetitionIdHeader)}=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
@@ -477,8 +470,7 @@ namespace Rensalio.Sports
         /// <returns></returns>
         public static IEnumerable<CompetitionStructure> GetCompetitionStructure(string competitionId, IEnumerable<object> seasonYears, Phase? phase = null)
         {
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/competition-structure?")
                 .Append($"{Uri.EscapeDataString(CompetitionIdHeader)}=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
@@ -515,8 +507,7 @@ namespace Rensalio.Sports
         {
             // The builder always ends in '?' or '&' before trimming, so exactly one character is
             // removed.
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/countries?");
 
@@ -558,8 +549,7 @@ namespace Rensalio.Sports
         /// <returns></returns>
         public static IEnumerable<Country> GetCountries(IEnumerable<object> isoCode = null, IEnumerable<object> status = null)
         {
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/countries?");
 
@@ -611,8 +601,7 @@ namespace Rensalio.Sports
         {
             // The async and sync versions build identical URLs, so keep their parameter order in
             // step.
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/team-players?")
                 .Append($"{Uri.EscapeDataString(CompetitionIdHeader)}=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&")
@@ -701,8 +690,7 @@ namespace Rensalio.Sports
         /// <returns></returns>
         public static IEnumerable<TeamPlayer> GetTeamPlayers(string competitionId, string seasonYear, Phase? phase = null, IEnumerable<object> playerCountryCode = null, IEnumerable<object> playerPosition = null, IEnumerable<object> playerDetailedPosition = null, IEnumerable<object> teamId = null, IEnumerable<object> playerId = null, IEnumerable<object> teamCountryCode = null, IEnumerable<object> optionalFields = null)
         {
-            var stringBuilder = new StringBuilder();
-            StringBuilder path = stringBuilder
+            StringBuilder path = new StringBuilder()
                 .Append((BaseAddress.AbsoluteUri?.TrimEnd('/') ?? string.Empty))
                 .Append($"/{CompetitionVersion}/team-players?")
                 .Append($"{Uri.EscapeDataString(CompetitionIdHeader)}=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&")

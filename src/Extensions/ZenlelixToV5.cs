@@ -330,8 +330,8 @@ namespace Rensalio.Sports.Extensions
                 referee.LastName = GetName(zenlelixReferee.Person.Translations.LastName, parameters);
                 referee.ShortName = GetName(zenlelixReferee.Person.Translations.ShortName, parameters);
                 referee.FullName = GetName(zenlelixReferee.Person.Translations.Name, parameters);
-                referee.OfficialName = ((Person)referee).FullName;
-                referee.RefName = ModelsTools.GetRefName(((Person)referee).FullName);
+                referee.OfficialName = referee.FullName;
+                referee.RefName = ModelsTools.GetRefName(referee.FullName);
             }
             referee.BirthCountry = parameters.Countries.FirstOrDefault(x => x.OlympicCountryCode == zenlelixReferee.Person.CountryCode);
             referee.Nationality = referee.BirthCountry?.Nationality;
@@ -488,12 +488,12 @@ namespace Rensalio.Sports.Extensions
               + TimeSpan.FromSeconds(zenlelixEvent.Time.Second);
       }
 
-      Rensalio.Sports.Interfaces.IGameTeam team = null;
-      Rensalio.Sports.Interfaces.IGamePlayer player = null;
+      IGameTeam team = null;
+      IGamePlayer player = null;
 
       if (baseEvent == FootballEvents.Substitution)
       {
-        Rensalio.Sports.Interfaces.IGamePlayer secondaryPlayer = null;
+        IGamePlayer secondaryPlayer = null;
 
         if (zenlelixEvent.PrimaryActor?.Team != null && zenlelixEvent.SecondaryActor != null)
         {
@@ -577,12 +577,11 @@ namespace Rensalio.Sports.Extensions
                   return;
               }
 
-        var dictionaryExtraStats = stats.ExtraStats;
               foreach (var stat in zenlelixStatsDictionary)
               {
                   // Every raw value is stored under its feed name, overwriting earlier values for
                   // the same key.
-                  dictionaryExtraStats[stat.Key] = stat.Value;
+                  stats.ExtraStats[stat.Key] = stat.Value;
               }
 
               foreach ((var zenlelixEvents, var operation, var statName) in translations)

@@ -33,8 +33,7 @@ namespace Rensalio.Sports.Zenlelix
 
 			// A fixed culture keeps casing the same on every machine regardless of its regional
 			// settings.
-			var culture = new CultureInfo("en-us", false);
-			TextInfo textInfo = culture.TextInfo;
+			TextInfo textInfo = new CultureInfo("en-us", false).TextInfo;
 
 			// ToTitleCase leaves words written fully in capitals unchanged, e.g. "GROUP stage"
 			// becomes "GROUP Stage".
