@@ -70,14 +70,14 @@ namespace Rensalio.Sports
             // Every name and value goes through Uri.EscapeDataString, so reserved characters
             // cannot split or merge query pairs. A value of "A&B" is sent as "A%26B" instead of
             // starting a new pair.
-            queryBuilder.Append(System.Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
             // The stats list is enumerated without a null check, so stats must not be null. An
             // empty list adds no stats pair.
             foreach (object item in stats)
                 queryBuilder.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&");
             // Limit is always written, even when the caller passes no value, because it is a
             // required argument of this overload.
-            queryBuilder.Append(System.Uri.EscapeDataString(LimitHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
 
             // Optional arguments are added only when non-null, so an omitted argument lets the
             // service apply its own default instead of receiving an empty value.
@@ -160,13 +160,13 @@ namespace Rensalio.Sports
             queryBuilder.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd(new[] { '/' })).Append("/compstats/v1/team-ranking-leader?");
             // Values are converted with the invariant culture, so numbers and dates do not pick up
             // machine-specific separators before escaping.
-            queryBuilder.Append(System.Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
             // Stats must be non-null here as well. Each item is written as its own "stats=" pair.
             foreach (object item in stats)
                 queryBuilder.Append(Uri.EscapeDataString(StatsHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(item, CultureInfo.InvariantCulture))).Append("&");
             // Limit is written unconditionally, matching the asynchronous overload, so both
             // overloads build the same address for the same arguments.
-            queryBuilder.Append(System.Uri.EscapeDataString(LimitHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
 
             if (!(seasonYear is null))
                 queryBuilder.Append(Uri.EscapeDataString(SeasonYearHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(seasonYear, CultureInfo.InvariantCulture))).Append("&");
@@ -214,11 +214,11 @@ namespace Rensalio.Sports
         /// Optional request parameter that specifies additional information to be retrieved.
         /// <para>No default value will be applied if this parameter is not specified.</para>
         /// </param>
-        public static async Task<System.Collections.Generic.IEnumerable<Rensalio.Sports.Zenlelix.TeamStatistic>> GetTeamStatisticAsync
+        public static async Task<IEnumerable<TeamStatistic>> GetTeamStatisticAsync
         (
-           System.Collections.Generic.IEnumerable<object> competitionId,
-           System.Collections.Generic.IEnumerable<object> teamId,
-           System.Collections.Generic.IEnumerable<object> optionalFields = default
+           IEnumerable<object> competitionId,
+           IEnumerable<object> teamId,
+           IEnumerable<object> optionalFields = default
         )
         {
             StringBuilder queryBuilder = new StringBuilder();
@@ -230,8 +230,8 @@ namespace Rensalio.Sports
             --queryBuilder.Length;
             // As with the other list queries, a null response becomes an empty sequence in the
             // next line.
-            System.Collections.Generic.IEnumerable<Rensalio.Sports.Zenlelix.TeamStatistic> result = await GetAsync<System.Collections.Generic.IEnumerable<Rensalio.Sports.Zenlelix.TeamStatistic>>(queryBuilder.ToString());
-            return result ?? Enumerable.Empty<Rensalio.Sports.Zenlelix.TeamStatistic>();
+            IEnumerable<TeamStatistic> result = await GetAsync<IEnumerable<TeamStatistic>>(queryBuilder.ToString());
+            return result ?? Enumerable.Empty<TeamStatistic>();
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace Rensalio.Sports
         /// Optional request parameter that specifies additional information to be retrieved.
         /// <para>No default value will be applied if this parameter is not specified.</para>
         /// </param>
-        public static IEnumerable<Rensalio.Sports.Zenlelix.TeamStatistic> GetTeamStatistic
+        public static IEnumerable<TeamStatistic> GetTeamStatistic
         (
            IEnumerable<object> competitionId,
            IEnumerable<object> teamId,
@@ -415,7 +415,7 @@ namespace Rensalio.Sports
             // The calendar path is appended to the trimmed base address.
             queryBuilder.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd(new[] { '/' })).Append("/match/v5/match-calendar?");
             // utcOffset is always written and escaped, so "02:00" is sent as "02%3A00".
-            queryBuilder.Append(System.Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
             if (!(startDate is null))
                 queryBuilder.Append(Uri.EscapeDataString(StartDateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(startDate, CultureInfo.InvariantCulture))).Append("&");
             if (!(endDate is null))
@@ -489,7 +489,7 @@ namespace Rensalio.Sports
             // Same address construction as the asynchronous calendar query.
             queryBuilder.Append(BaseAddress.AbsoluteUri == null ? string.Empty : BaseAddress.AbsoluteUri.TrimEnd(new[] { '/' })).Append("/match/v5/match-calendar?");
             // The required utcOffset pair guarantees the query is never empty.
-            queryBuilder.Append(System.Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(UtcOffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(utcOffset, CultureInfo.InvariantCulture))).Append("&");
             if (!(startDate is null))
                 queryBuilder.Append(Uri.EscapeDataString(StartDateHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(startDate, CultureInfo.InvariantCulture))).Append("&");
             if (!(endDate is null))
@@ -672,28 +672,28 @@ namespace Rensalio.Sports
         /// <returns>
         /// Returns the list of matches generate by teh API
         /// </returns>
-        public static async Task<System.Collections.Generic.IEnumerable<Rensalio.Sports.Zenlelix.Match>> GetMatchesAsync
+        public static async Task<IEnumerable<Match>> GetMatchesAsync
         (
            string offset = default,
            string limit = default,
            Order? order = default,
-           System.Collections.Generic.IEnumerable<object> competitionId = default,
-           System.Collections.Generic.IEnumerable<object> matchId = default,
+           IEnumerable<object> competitionId = default,
+           IEnumerable<object> matchId = default,
            string seasonYear = default,
            SeasonRange? seasonsRange = default,
            string fromDate = default,
            string toDate = default,
            string utcOffset = default,
            string kickOffDistance = default,
-           System.Collections.Generic.IEnumerable<object> roundId = default,
-           System.Collections.Generic.IEnumerable<object> matchDayId = default,
-           System.Collections.Generic.IEnumerable<object> matchType = default,
+           IEnumerable<object> roundId = default,
+           IEnumerable<object> matchDayId = default,
+           IEnumerable<object> matchType = default,
            string groupId = default,
            RoundMode? roundMode = default,
            Phase? phase = default,
            string teamId = default,
-           System.Collections.Generic.IEnumerable<object> opponentTeamIds = default,
-           System.Collections.Generic.IEnumerable<object> status = default,
+           IEnumerable<object> opponentTeamIds = default,
+           IEnumerable<object> status = default,
            string stadiumId = default
         )
         {
@@ -762,8 +762,8 @@ namespace Rensalio.Sports
             --queryBuilder.Length;
 
             // The next line replaces a null response with an empty sequence.
-            IEnumerable<Rensalio.Sports.Zenlelix.Match> result = await GetAsync<IEnumerable<Rensalio.Sports.Zenlelix.Match>>(queryBuilder.ToString());
-            return result ?? Enumerable.Empty<Rensalio.Sports.Zenlelix.Match>();
+            IEnumerable<Match> result = await GetAsync<IEnumerable<Match>>(queryBuilder.ToString());
+            return result ?? Enumerable.Empty<Match>();
         }
 
         /// <summary>
@@ -924,7 +924,7 @@ namespace Rensalio.Sports
         /// <returns>
         /// Returns the list of matches generate by teh API
         /// </returns>
-        public static IEnumerable<Rensalio.Sports.Zenlelix.Match> GetMatches
+        public static IEnumerable<Match> GetMatches
         (
            string offset = default,
            string limit = default,
@@ -1007,7 +1007,7 @@ namespace Rensalio.Sports
             --queryBuilder.Length;
 
             // A null response is turned into an empty sequence.
-            return Get<IEnumerable<Rensalio.Sports.Zenlelix.Match>>(queryBuilder.ToString()) ?? Enumerable.Empty<Rensalio.Sports.Zenlelix.Match>();
+            return Get<IEnumerable<Match>>(queryBuilder.ToString()) ?? Enumerable.Empty<Match>();
         }
         #endregion
 
@@ -1037,7 +1037,7 @@ namespace Rensalio.Sports
         /// <returns>
         /// Returns the list of matches
         /// </returns>
-        public static async Task<System.Collections.Generic.IEnumerable<Rensalio.Sports.Zenlelix.Match>> GetMatchesAsync(string refereeId, string offset, string limit, string competitionId = null)
+        public static async Task<IEnumerable<Match>> GetMatchesAsync(string refereeId, string offset, string limit, string competitionId = null)
         {
             StringBuilder queryBuilder = new StringBuilder();
             // The path holds a "{refereeId}" placeholder that is filled in on the next line.
@@ -1045,18 +1045,18 @@ namespace Rensalio.Sports
             // The referee ID is escaped before it goes into the path, so a '/' or '?' in it cannot
             // change the path or start the query. Replace acts on the whole builder, which at this
             // point holds only the base address and the path.
-            queryBuilder.Replace("{refereeId}", System.Uri.EscapeDataString(ConvertToString(refereeId, CultureInfo.InvariantCulture)));
+            queryBuilder.Replace("{refereeId}", Uri.EscapeDataString(ConvertToString(refereeId, CultureInfo.InvariantCulture)));
             // offset and limit are always written in this overload, even when no value is given.
-            queryBuilder.Append(System.Uri.EscapeDataString(OffsetHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
-            queryBuilder.Append(System.Uri.EscapeDataString(LimitHeader) + "=").Append(System.Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(OffsetHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(offset, CultureInfo.InvariantCulture))).Append("&");
+            queryBuilder.Append(Uri.EscapeDataString(LimitHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(limit, CultureInfo.InvariantCulture))).Append("&");
             if (!(competitionId is null))
                 queryBuilder.Append(Uri.EscapeDataString(CompetitionIdHeader) + "=").Append(Uri.EscapeDataString(ConvertToString(competitionId, CultureInfo.InvariantCulture))).Append("&");
             // The required offset and limit pairs mean this always removes a trailing '&'.
             --queryBuilder.Length;
 
             // A null response is returned as an empty sequence on the next line.
-            IEnumerable<Rensalio.Sports.Zenlelix.Match> result = await GetAsync<IEnumerable<Rensalio.Sports.Zenlelix.Match>>(queryBuilder.ToString());
-            return result ?? Enumerable.Empty<Rensalio.Sports.Zenlelix.Match>();
+            IEnumerable<Match> result = await GetAsync<IEnumerable<Match>>(queryBuilder.ToString());
+            return result ?? Enumerable.Empty<Match>();
         }
         #endregion
     }
