@@ -348,7 +348,6 @@ namespace Rensalio.Sports.Extensions
                 stadium.NickName = GetName(zenlelixStadium.Translations.SponsorName, parameters);
                 stadium.OfficialName = GetName(zenlelixStadium.Translations.OfficialName, parameters);
                 stadium.RefName = ModelsTools.GetRefName(stadium.OfficialName);
-                stadium.ExternalId = zenlelixStadium.Id;
                 stadium.Location = GetName(zenlelixStadium.City.Translations.Name, parameters);
                 stadium.Capacity = zenlelixStadium.Capacity;
                 // Stored as "latitude, longitude" text using the current culture's number format.
